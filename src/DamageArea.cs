@@ -1,0 +1,159 @@
+using UnityEngine;
+
+/// <summary>
+/// Timed damage zone that hits on entry and then again every DamageRate seconds while a collider
+/// stays inside.
+/// </summary>
+public class DamageArea : MonoBehaviour {
+	
+	public float LifeTime;
+	public Vector3 FlyVector;
+	public Transform Spark;
+	public Transform Effect;
+	public float DamageMin;
+	public float DamageMax;
+	public float RegenPenalty;
+	public string Type;
+	
+	//Stats
+	public float HitChance;
+	public float CritChance;
+	public float CritDamage;
+	public float EffectChance;
+	//----
+	
+	public float DamageRate;
+	public float DamageTime;
+	public bool CritHit;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Destroyed on the first frame LifeTime reaches zero or below.
+		if(LifeTime > 0) {
+			LifeTime -= Time.deltaTime;
+		} else {
+			Destroy(gameObject);
+		}
+	}
+	
+	void OnTriggerEnter2D (Collider2D Col) {
+		if (Type != Col.tag) {
+			int E = Random.Range(0, 100);
+			// Same 0 to 99 integer roll as Bullet, so a zero HitChance still hits sometimes.
+			if (E <= HitChance) {
+				if(Col.tag == "Enemy") {
+					float CDam;
+					if(GameObject.Find("GameSystem") != null) {
+						CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+					} else {
+						CDam = Random.Range(DamageMin, DamageMax);
+					}
+					float ACrit = Random.Range(0.0f, 100.0f);
+					if(ACrit <= CritChance) {
+						CDam = CDam * CritDamage;
+						CritHit = true;
+					}
+					Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
+					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+				}
+				if(Col.tag == "Ally" && Type != "Player") {
+					float CDam;
+					if(GameObject.Find("GameSystem") != null) {
+						CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+					} else {
+						CDam = Random.Range(DamageMin, DamageMax);
+					}
+					float ACrit = Random.Range(0.0f, 100.0f);
+					if(ACrit <= CritChance) {
+						CDam = CDam * CritDamage;
+						CritHit = true;
+					}
+					Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
+					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+				}
+				if(Col.tag == "Player" && Type != "Ally") {
+					float CDam;
+					if(GameObject.Find("GameSystem") != null) {
+						CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+					} else {
+						CDam = Random.Range(DamageMin, DamageMax);
+					}
+					float ACrit = Random.Range(0.0f, 100.0f);
+					if(ACrit <= CritChance) {
+						CDam = CDam * CritDamage;
+						CritHit = true;
+					}
+					Col.GetComponent<PlayerShip>().Damage(CDam, RegenPenalty, CritHit);
+					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+				}
+			}
+		}
+	}
+	
+	void OnTriggerStay2D (Collider2D Col) {
+		// DamageTime is shared by all colliders inside, so each tick's countdown is used up by
+		// whichever collider triggers first.
+		if(DamageTime > 0) {
+			DamageTime -= Time.deltaTime;
+		} else {
+			if (Type != Col.tag) {
+				int E = Random.Range(0, 100);
+				if (E <= HitChance) {
+					if(Col.tag == "Enemy") {
+						float CDam = Random.Range(DamageMin, DamageMax);
+						float ACrit = Random.Range(0.0f, 100.0f);
+						if(ACrit <= CritChance) {
+							// Here the game multiplier applies only on crits and needs a
+							// GameSystem object to exist, unlike the entry hit.
+							CDam = CDam * CritDamage * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+							CritHit = true;
+						}
+						Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
+						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+					}
+					// Unlike entry hits, this tick hits the player for any Type other than Player,
+					// Ally zones included.
+					if(Col.tag == "Player") {
+						float CDam = Random.Range(DamageMin, DamageMax);
+						float ACrit = Random.Range(0.0f, 100.0f);
+						if(ACrit <= CritChance) {
+							CDam = CDam * CritDamage * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+							CritHit = true;
+						}
+						Col.GetComponent<PlayerShip>().Damage(CDam, RegenPenalty, CritHit);
+						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+					}
+				}
+				if(Col.tag != "Enemy" && Col.tag != "Player") {
+					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+				}
+			}
+			
+			// Resets after every tick, hit or miss, so DamageRate 0.5 hits at most twice a second.
+			DamageTime = DamageRate;
+		}
+	}
+	
+	/// <summary>
+	/// Sets EffectChance but not HitChance, which keeps its prefab value.
+	/// </summary>
+	public void AreaCreate(float MinDam, float MaxDam, string BType, float RegenPenal, float CritChan, float CritDam, float EffectChan) {
+		DamageMin = MinDam;
+		DamageMax = MaxDam;
+		Type = BType;
+		RegenPenalty = RegenPenal;
+		CritChance = CritChan;
+		CritDamage = CritDam;
+		EffectChance = EffectChan;
+	}
+}
