@@ -85,15 +85,23 @@ namespace Host
 				int depth = 0;
 				for (Transform t = go.transform.parent; t != null; t = t.parent) depth++;
 				Vector3 p = go.transform.position;
-				TextMesh text = go.GetComponent<TextMesh>();
 				sb.Append(new string(' ', depth * 2)).Append(go.name).Append("  ").Append(go.tag)
-					.Append(string.Format(CultureInfo.InvariantCulture, "  ({0:F1}, {1:F1})", p.x, p.y));
-				if (text != null && text.text.Length > 0) sb.Append("  \"").Append(text.text).Append('"');
+					.Append(string.Format(CultureInfo.InvariantCulture, "  ({0:F1}, {1:F1}) {2:F0} deg", p.x, p.y, go.transform.eulerAngles.z));
+				foreach (GameObject part in new[] { go }.Concat(go.transform.children().Select(c => c.gameObject)))
+				{
+					TextMesh text = part.GetComponent<TextMesh>();
+					if (text != null && text.text.Length > 0) sb.Append("  \"").Append(text.text).Append('"');
+				}
 				sb.AppendLine();
 				count++;
 			}
 			sb.AppendLine(count + " objects");
 			return sb.ToString();
+		}
+
+		static System.Collections.Generic.IEnumerable<Transform> children(this Transform t)
+		{
+			for (int i = 0; i < t.childCount; i++) yield return t.GetChild(i);
 		}
 
 		static T Find<T>(string name) where T : Component

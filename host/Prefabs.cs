@@ -163,6 +163,7 @@ namespace Host
 				p.Effects = effects.transform;
 				p.FlyEffect = fly;
 				p.PlayerShipLoad = hull;
+				p.GunAmmo = 1;
 				p.EndTimer = 5f;
 				p.BaseDistanceMax = 350f;
 				p.TeleportRate = 10f;

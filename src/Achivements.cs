@@ -192,24 +192,24 @@ public class Achivements : MonoBehaviour
                 Stats.AddImperialMoney(15000);
                 break;
             case "BlackMoney5":
-                // Black market rewards add straight to the field, while imperial money goes
-                // through AddImperialMoney.
-                Stats.BlackMarketMoney += 5;
+                // Black market rewards go to the store's balance, which GameStats reads back each
+                // frame, while imperial money goes through AddImperialMoney.
+                Stats.Store.GiveBlackCredits(5);
                 break;
             case "BlackMoney15":
-                Stats.BlackMarketMoney += 15;
+                Stats.Store.GiveBlackCredits(15);
                 break;
             case "BlackMoney25":
-                Stats.BlackMarketMoney += 25;
+                Stats.Store.GiveBlackCredits(25);
                 break;
             case "BlackMoney50":
-                Stats.BlackMarketMoney += 50;
+                Stats.Store.GiveBlackCredits(50);
                 break;
             case "BlackMoney75":
-                Stats.BlackMarketMoney += 75;
+                Stats.Store.GiveBlackCredits(75);
                 break;
             case "BlackMoney100":
-                Stats.BlackMarketMoney += 100;
+                Stats.Store.GiveBlackCredits(100);
                 break;
         }
     }
@@ -608,11 +608,11 @@ public class Achivements : MonoBehaviour
         }
         if (FindStatusAchive("Shoot2") == 1)
         {
-            AddNewAchive("Shoot3", Stats.LoadText.AchivText[100], Stats.LoadText.AchivInfo[26], 0, 25000, "Money5000", Stats.LoadText.AchivPrice[5], 0 );
+            AddNewAchive("Shoot3", Stats.LoadText.AchivText[100], Stats.LoadText.AchivInfo[100], 0, 25000, "Money5000", Stats.LoadText.AchivPrice[5], 0 );
         }
         if (FindStatusAchive("Shoot3") == 1)
         {
-            AddNewAchive("Shoot4", Stats.LoadText.AchivText[101], Stats.LoadText.AchivInfo[26], 0, 100000, "BlackMoney15", Stats.LoadText.AchivPrice[8], 0 );
+            AddNewAchive("Shoot4", Stats.LoadText.AchivText[101], Stats.LoadText.AchivInfo[101], 0, 100000, "BlackMoney15", Stats.LoadText.AchivPrice[8], 0 );
         }
 
         if (FindStatusAchive("LevelUp1") == 1)

@@ -230,6 +230,9 @@ public class GameStats : MonoBehaviour
 
 		Destroy(GameObject.Find("Player"));
 		CurrStage = 0;
+		CDif = 0;
+		CMin = 0;
+		CSec = 0;
 		Application.LoadLevel ("GameMenu");
 	}
 	

@@ -484,9 +484,9 @@ public Menu GameMenu; //активное меню - главное, игра, п
 				ShipShop = false;ShopList = 0;}
 			//кнопка прокрутки влево списка товаров, которые можно купить
 			if(GUI.Button(new Rect(Screen.width/2*1.755f,Screen.height/2*1.125f,Screen.width/8,Screen.height/12), Stats.LoadText.MenuText[10], MenuSkin.GetStyle("Button"))){
-				// Ships use Count-2 here, where items use SellItemCount-3. For example, with 6
-				// ships the pages start at 0 and 3, and 3 stops because 3 < 4 is false.
-				if (ShopList < Stats.Shop.SellShipCount-2) {ShopList+=3;}}
+				// Ships use Count-3, as items do. For example, with 6 ships the pages start at 0
+				// and 3, and 3 stops because 3 < 3 is false.
+				if (ShopList < Stats.Shop.SellShipCount-3) {ShopList+=3;}}
 				if (Stats.Shop.SellingShipName.Count > 0){
 				if (Stats.Shop.SellingShipName.Count>ShopList){
 				 if (Stats.Shop.SellingShipName[ShopList] != null){		
@@ -727,9 +727,9 @@ public Menu GameMenu; //активное меню - главное, игра, п
 				if (AchivMenuNum <= 0) {AchivMenuNum = 0;} else {AchivMenuNum-=3;}} //работа кнопки вправо - по циклу - для достижений
 			//кнопка прокрутки влево списка товаров, которые можно купить
 			if(GUI.Button(new Rect(Screen.width/2*1.755f,Screen.height/2*1.125f,Screen.width/8,Screen.height/12), Stats.LoadText.MenuText[10], MenuSkin.GetStyle("Button"))) if (!Selling){
-				// The page moves forward while AchivMenuNum < Count-2. For example, with 6
-				// achievements the pages start at 0 and 3.
-				if (AchivMenuNum < Stats.Achives.AName.Count-2) {AchivMenuNum+=3;}} //работы кнопки влево - по циклу - для достижений
+				// The page moves forward while AchivMenuNum < Count-3. For example, with 6
+				// achievements the pages start at 0 and 3, and 3 stops because 3 < 3 is false.
+				if (AchivMenuNum < Stats.Achives.AName.Count-3) {AchivMenuNum+=3;}} //работы кнопки влево - по циклу - для достижений
 				if (Stats.Achives.AName.Count>AchivMenuNum){ //рисуется слой 1
 				 if (Stats.Achives.AName[AchivMenuNum] != null){		
 				if (Resources.Load("Achiv/"+Stats.Achives.AName[AchivMenuNum]) != null)

@@ -132,9 +132,10 @@ namespace UnityEngine
 			{
 				if (builders.TryGetValue(path, out Func<GameObject> build))
 				{
+					bool outer = Engine.buildingAsset;
 					Engine.buildingAsset = true;
 					try { asset = build(); }
-					finally { Engine.buildingAsset = false; }
+					finally { Engine.buildingAsset = outer; }
 					asset.name = path.Substring(path.LastIndexOf('/') + 1);
 				}
 				else if (typeof(T) == typeof(Object) || typeof(T) == typeof(Texture) || typeof(T) == typeof(Texture2D)) asset = new Texture2D();
