@@ -197,7 +197,7 @@ public class GameShop : MonoBehaviour {
 						ShipUpgrade[i] = 1;
 					ImperialShipCost[i] = ImperCost;
 					Debug.Log(SellingShipName[i] + " NEW PRICE " + ImperCost);
-					Debug.Log(SellingShipName[i] + " PRICE " + ImperialItemCost[i]);
+					Debug.Log(SellingShipName[i] + " PRICE " + ImperialShipCost[i]);
 					SubImperialShipCost[i] = sImperCost;
 					BlackMarketShipCost[i] = BlackCost;
 					break;

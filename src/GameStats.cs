@@ -476,6 +476,7 @@ public class GameStats : MonoBehaviour
 		{
 			Settng.Lang = 1;
 		}
+		Settng.SaveSett();
 	}
 	
 }

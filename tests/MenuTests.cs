@@ -15,6 +15,10 @@ public class MenuTests : GameTest
 		Assert.Contains("Exp: 0%", screen);
 		foreach (string button in new[] { "Start", "Options", "Statistics", "Shop", "Achievements", "Journal", "Black store", "Exit", "Special Sale!" })
 			Assert.Contains("] " + button, screen);
+		Click("Statistics");
+		Click("Back");
+		Restart();
+		Assert.Contains("] Start", Screen());
 		Assert.Empty(Errors);
 	}
 

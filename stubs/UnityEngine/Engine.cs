@@ -178,7 +178,9 @@ namespace UnityEngine
 				errors[key] = ++count;
 				if (count <= 3)
 				{
-					string at = e.StackTrace == null ? string.Empty : e.StackTrace.Split('\n')[0].Trim();
+					string at = string.Empty;
+					foreach (string frame in (e.StackTrace ?? string.Empty).Split('\n'))
+						if (!frame.Trim().StartsWith("at System.")) { at = frame.Trim(); break; }
 					ErrorOutput(key + " (" + mb.name + ") " + at + (count == 3 ? " [further repeats not shown]" : string.Empty));
 				}
 			}
