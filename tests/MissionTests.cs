@@ -46,6 +46,12 @@ public class MissionTests : GameTest
 	public void SticksKeysAndThrustersFlyTheShip()
 	{
 		StartMission();
+		Assert.Equal(100f, Find<EasyJoystick>("MoveStick").ZoneRadius);
+		AIStatus near = Spawn("Astro/A1", Player.transform.position + new Vector3(0, 6, 0)).GetComponent<AIStatus>();
+		AIStatus far = Spawn("Astro/A1", Player.transform.position + new Vector3(0, 60, 0)).GetComponent<AIStatus>();
+		GameHost.Wait(1);
+		Assert.True(near.enabled && !far.enabled);
+		Assert.NotEqual(0f, near.transform.eulerAngles.z);
 		Assert.True(GameHost.Stick("move", 1, 0));
 		GameHost.Wait(2);
 		Assert.True(Player.transform.position.x > 5);
@@ -80,6 +86,7 @@ public class MissionTests : GameTest
 		GameHost.Wait(1);
 		Assert.True(Player.Teleportation);
 		Assert.Contains(Stats.LoadText.InterfaceText[10], Screen());
+		Assert.Equal(180f, Find<Navigator>("BaseNavigator").transform.eulerAngles.z, 1);
 		GameHost.Wait(Player.TeleportRate + 1);
 		Assert.True(Player.BaseDistance < 1);
 		Assert.False(Player.Teleportation);
@@ -154,6 +161,10 @@ public class MissionTests : GameTest
 		AIStatus elite = Engine.ActiveObjects().First(g => g.name.StartsWith("EliteA1")).GetComponent<AIStatus>();
 		AIStatus boss = Engine.ActiveObjects().First(g => g.name.StartsWith("BossA1")).GetComponent<AIStatus>();
 		Assert.Equal(1, world.ShipsCount);
+		GameQuests quest = Find<GameQuests>("Player");
+		quest.QuestActive = true;
+		quest.QuestName = "HunterDestroy";
+		quest.ProgressMax = 5;
 		elite.LastDamage = "Player";
 		elite.Death();
 		boss.LastDamage = "Player";
@@ -165,6 +176,7 @@ public class MissionTests : GameTest
 		Assert.Equal(1, Stats.Achives.AProgressCount[Stats.Achives.AName.IndexOf("DestroyElite1")]);
 		Assert.Equal(1, Stats.Achives.AProgressCount[Stats.Achives.AName.IndexOf("DestroyBoss1")]);
 		Assert.Equal(2, Count("Art("));
+		Assert.Equal(1f, quest.Progress);
 	}
 
 	[Fact]
@@ -314,6 +326,13 @@ public class MissionTests : GameTest
 		Assert.True(GameHost.Press("use"));
 		Assert.True(Player.EscapeLevel);
 		Assert.Contains(Stats.LoadText.InterfaceText[8], Screen());
+		Player.transform.position = new Vector3(Player.EscapeDistance + 5, 0, 0);
+		GameHost.Frames(2);
+		Assert.False(Player.EscapeLevel);
+		Assert.Equal(Stats.LoadText.GameTips[3], Hud.SMessageText);
+		Player.transform.position = Vector3.zero;
+		GameHost.Frames(2);
+		Assert.True(GameHost.Press("use"));
 		GameHost.Wait(Player.EscapeLevelRate + 8);
 		Assert.Equal("GameMenu", Engine.SceneName);
 		Assert.Contains("Victory!", Screen());
@@ -330,6 +349,8 @@ public class MissionTests : GameTest
 		Assert.Equal(30f, ship.MaxExp, 3);
 		Assert.Equal(7.5f, ship.LShieldMax, 3);
 
+		World.LevelDif = 3;
+		World.GameTime = 2;
 		ship.Energy = ship.MaxEnergy;
 		ship.PowerTimer = 1;
 		GameHost.Wait(2);
@@ -342,6 +363,8 @@ public class MissionTests : GameTest
 		Assert.Equal(1, Player.Level);
 		Assert.True(Count("TurretA1") > 0);
 		Assert.Equal(100f, Player.MaxEnergy);
+		Assert.Equal(3, World.LevelDif);
+		Assert.Equal(2, World.GameTime);
 		Assert.Empty(Errors);
 	}
 
