@@ -131,17 +131,17 @@ namespace Host
 
 			GameObject panel = Obj("ControlPanel", ship);
 			GameObject move = Obj("MoveStick", panel);
-			EasyJoystick moveStick = Add<EasyJoystick>(move, j => { j.XAxisTransform = ship.transform; j.YAxisTransform = ship.transform; });
+			EasyJoystick moveStick = Add<EasyJoystick>(move, j => { j.XTarget = ship.transform; j.YTarget = ship.transform; });
 			GetPlayerSpeed speed = Add<GetPlayerSpeed>(move, g => { g.Joystick = moveStick; g.SpeedModify = 1f; });
 			Add<JoystickSize>(move);
 			GameObject turn = Obj("TurnStick", panel);
 			EasyJoystick turnStick = Add<EasyJoystick>(turn);
 			Add<ShipRotation>(turn, r => { r.Ship = ship.transform; r.Joystick = turnStick; });
-			EasyButton Button(string buttonName, string message) { return Add<EasyButton>(Obj(buttonName, panel), b => { b.receiverGameObject = ship; b.receiverFunction = message; }); }
+			EasyButton Button(string buttonName, string message) { return Add<EasyButton>(Obj(buttonName, panel), b => { b.receiverGameObject = ship; b.Message = message; }); }
 			EasyButton fire = Button("Fire", "Fire"), subFire = Button("SubFire", "SecondFire"), skill = Button("Skill", "UseSkill");
 			Button("AutoFire", "AutoFireChange");
 			GameObject use = Obj("Use", panel);
-			Add<EasyButton>(use, b => b.receiverFunction = "UseItem");
+			Add<EasyButton>(use, b => b.Message = "UseItem");
 
 			foreach (ThusterSystem.Thr type in new[] { ThusterSystem.Thr.Forward, ThusterSystem.Thr.Left, ThusterSystem.Thr.Right, ThusterSystem.Thr.Back })
 			{

@@ -6,12 +6,12 @@ public class EasyButton : MonoBehaviour
 {
 	public bool isActivated = true;
 	public GameObject receiverGameObject;
-	public string receiverFunction;
+	public string Message;
 
 	public bool Press()
 	{
 		if (!isActivated || !enabled || !gameObject.activeInHierarchy || receiverGameObject == null) return false;
-		receiverGameObject.SendMessage(receiverFunction);
+		receiverGameObject.SendMessage(Message);
 		return true;
 	}
 }

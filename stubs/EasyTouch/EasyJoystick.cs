@@ -15,8 +15,8 @@ public class EasyJoystick : MonoBehaviour
 	public bool enableSmoothing;
 	// Axis units per second the stick eases by, per axis.
 	public Vector2 smoothing = new Vector2(1, 1);
-	public Transform XAxisTransform;
-	public Transform YAxisTransform;
+	public Transform XTarget;
+	public Transform YTarget;
 	public PropertiesInfluenced XTI;
 	public PropertiesInfluenced YTI;
 	public float TouchSize;
@@ -30,8 +30,8 @@ public class EasyJoystick : MonoBehaviour
 		else
 			JoystickAxis = Deflection;
 		JoystickValue = new Vector2(JoystickAxis.x * speed.x, JoystickAxis.y * speed.y);
-		Move(XAxisTransform, XTI, Vector3.right * JoystickValue.x);
-		Move(YAxisTransform, YTI, Vector3.up * JoystickValue.y);
+		Move(XTarget, XTI, Vector3.right * JoystickValue.x);
+		Move(YTarget, YTI, Vector3.up * JoystickValue.y);
 	}
 
 	static void Move(Transform target, PropertiesInfluenced how, Vector3 step)
