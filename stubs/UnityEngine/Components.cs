@@ -13,7 +13,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public int sortingLayerID;
-		internal bool isVisible;
 	}
 	public class SpriteRenderer : Renderer
 	{
@@ -63,7 +62,6 @@ namespace UnityEngine
 	public struct RaycastHit2D
 	{
 		public Vector2 point;
-		public Collider2D collider;
 	}
 
 	public static class Physics2D
@@ -90,7 +88,7 @@ namespace UnityEngine
 				float disc = b * b - cc;
 				if (disc < 0) continue;
 				float t = cc <= 0 ? 0 : -b - Mathf.Abs((float)System.Math.Sqrt(disc));
-				if (t < bestT) { bestT = t; best.point = origin + d * t; best.collider = c; }
+				if (t < bestT) { bestT = t; best.point = origin + d * t; }
 			}
 			return best;
 		}

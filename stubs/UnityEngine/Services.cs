@@ -21,7 +21,7 @@ namespace UnityEngine
 		public static int width = 1280, height = 720;
 	}
 
-	public enum KeyCode { None, A, D, S, W, LeftControl, Escape }
+	public enum KeyCode { A, D, S, W, LeftControl, Escape }
 
 	public static class Input
 	{
