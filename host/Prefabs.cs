@@ -229,12 +229,19 @@ namespace Host
 			return go;
 		}
 
-		static GameObject BulletPrefab(string name, float speed, float hitChance)
+		// A shot: a trigger on the Shot layer with an "Effect" child for its picture.
+		static GameObject ShotBody(string name, float radius, out GameObject fx)
 		{
 			GameObject go = Obj(name, layer: Shot);
-			Circle(go, 0.2f, true);
-			GameObject fx = Obj("Effect", go, layer: Shot);
+			Circle(go, radius, true);
+			fx = Obj("Effect", go, layer: Shot);
 			Add<SpriteRenderer>(fx);
+			return go;
+		}
+
+		static GameObject BulletPrefab(string name, float speed, float hitChance)
+		{
+			GameObject go = ShotBody(name, 0.2f, out GameObject fx);
 			Add<ToRotate>(fx, t => t.MasterRotate = true);
 			GameObject trail = Obj("Trail", go, layer: Shot);
 			TrailEffect trailEffect = Add<TrailEffect>(trail, t => t.DestroyTimer = 0.3f);
@@ -245,10 +252,7 @@ namespace Host
 
 		static GameObject RocketPrefab(string name, float speed, float lifeTime)
 		{
-			GameObject go = Obj(name, layer: Shot);
-			Circle(go, 0.3f, true);
-			GameObject fx = Obj("Effect", go, layer: Shot);
-			Add<SpriteRenderer>(fx);
+			GameObject go = ShotBody(name, 0.3f, out GameObject fx);
 			Add<Rocket>(go, r =>
 			{
 				r.Speed = speed; r.RotSpeed = 10; r.HitChance = 95; r.SelfDestroy = true; r.LifeTime = lifeTime;
@@ -259,10 +263,7 @@ namespace Host
 
 		static GameObject Blast(string name, float radius, float lifeTime)
 		{
-			GameObject go = Obj(name, layer: Shot);
-			Circle(go, radius, true);
-			GameObject fx = Obj("Effect", go, layer: Shot);
-			Add<SpriteRenderer>(fx);
+			GameObject go = ShotBody(name, radius, out GameObject fx);
 			Add<DamageArea>(go, a => { a.LifeTime = lifeTime; a.HitChance = 95; a.DamageRate = 0.5f; a.Effect = fx.transform; });
 			return go;
 		}
