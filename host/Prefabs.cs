@@ -62,6 +62,7 @@ namespace Host
 			});
 			Resources.Register("SecondAmmo/Dusk", () => AllyDrone("Dusk", false));
 			Resources.Register("Skills/SecureMk1", () => AllyDrone("SecureMk1", true));
+			Resources.Register("Ally/HeroA1", AllyHero);
 
 			// Asteroids, enemies, bases, the caravan and quest targets.
 			string rare = "ABCDE";
@@ -163,7 +164,6 @@ namespace Host
 				p.Effects = effects.transform;
 				p.FlyEffect = fly;
 				p.PlayerShipLoad = hull;
-				p.GunAmmo = 1;
 				p.EndTimer = 5f;
 				p.BaseDistanceMax = 350f;
 				p.TeleportRate = 10f;
@@ -384,6 +384,16 @@ namespace Host
 				t.Master = go.transform; t.GetPrimaryStats = true; t.Bullet = Prefab("Shots/PlayerBullet");
 				t.FireRate = 90; t.GunAmmoMax = 5; t.CaseRate = 2; t.MaxFireDistance = 20; t.BulletCount = 1;
 			});
+			return go;
+		}
+
+		// The ally hero GameSystem sends from the StarBase: it guards the Player (its Spawner case sets
+		// TargetSecury) and, as AddType Elite, takes an ally hero's pilot and voice.
+		static GameObject AllyHero()
+		{
+			GameObject go = AllyDrone("HeroA1", true);
+			AIStatus status = go.GetComponent<AIStatus>();
+			status.AddType = AIStatus.AddTyp.Elite; status.ArmorMax = status.Armor = 120; status.ShieldMax = status.Shield = 60;
 			return go;
 		}
 

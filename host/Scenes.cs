@@ -52,6 +52,7 @@ namespace Host
 			Add<SpriteRenderer>(starBase);
 			Circle(starBase, 4f, true);
 			Add<UseZone>(starBase, z => { z.Name = "EscapeLevel"; z.ItemUse = starBase; });
+			Add<Spawner>(starBase, s => { s.ControlledSpawn = true; s.SpawnRadius = 5f; });
 
 			GameObject background = Obj("Background");
 			Add<RandBackgroundLoad>(background, r => { r.LoadPath = "Backgrounds/Stars"; r.MaxGenerateNumber = 3; });

@@ -36,13 +36,13 @@ public class AIBase : MonoBehaviour
     }
     
     // The countdown runs only while the list holds exactly DefenderShipsMax entries, destroyed
-    // ones included. Otherwise AttackTime resets and, with AttackPlayer set, defenders are sent
-    // every frame.
+    // ones included; when it runs out, AttackTime resets and, with AttackPlayer set, the guard is
+    // sent at the Player.
     if(AttackTime > 0 && DefenderShips.Count == DefenderShipsMax)
     {
     AttackTime -= Time.deltaTime;
     }
-    else
+    else if(DefenderShips.Count == DefenderShipsMax)
     {
     AttackTime = AttackRate;
     if(AttackPlayer)

@@ -126,7 +126,7 @@ public class AIFly : MonoBehaviour
   
   /// <summary>
   /// Picks a random point within OrbitDistance on each axis around the base, the ship or the
-  /// target. Secury needs TargetSecury and Agressive needs Target.
+  /// target. Secury needs TargetSecury; a Target destroyed since Agressive was set counts as none.
   /// </summary>
   public void CreatePosition()
   {
@@ -141,7 +141,7 @@ public class AIFly : MonoBehaviour
   }
   else
   {
-  if(!Agressive)
+  if(!Agressive || Target == null)
   {
   MovePos = transform.position + AddVector;
   }

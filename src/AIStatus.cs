@@ -138,7 +138,7 @@ public class AIStatus : MonoBehaviour
 				Player.Shield += a * Player.FindItem("EnergyVampire") / 10;
 			}
 		}
-		if (Shield > a)
+		if (Shield > a * (1 - ShieldDefence / (ShieldDefence + 750)))
 		{
 			a = a * (1 - ShieldDefence / (ShieldDefence + 750));
 			if (a > 0)
@@ -171,7 +171,7 @@ public class AIStatus : MonoBehaviour
 			Shield = 0;
 		}
 
-		if (Armor > a)
+		if (Armor > a * (1 - ArmorDefence / (ArmorDefence + 500)))
 		{
 			a = a * (1 - ArmorDefence / (ArmorDefence + 500));
 			if (a > 0)
@@ -201,8 +201,11 @@ public class AIStatus : MonoBehaviour
 				}
 				a -= Armor;
 			}
-			Armor = 0;
-			Death();
+			if (Armor > 0)
+			{
+				Armor = 0;
+				Death();
+			}
 		}
 
 		RegenerationTime = RegenPenalty;
@@ -340,7 +343,8 @@ public class AIStatus : MonoBehaviour
 
 	public void Drop()
 	{
-		for (int i = 0; i < Random.Range(DropCountMin, DropCountMax); i++)
+		int drop = Random.Range(DropCountMin, DropCountMax);
+		for (int i = 0; i < drop; i++)
 		{
 			int a = Random.Range(0, 100);
 			string type = "";
@@ -414,7 +418,8 @@ public class AIStatus : MonoBehaviour
 
 	public void ExpDrop()
 	{
-		for (int i = 0; i < Random.Range(ExpCountMin, ExpCountMax); i++)
+		int drop = Random.Range(ExpCountMin, ExpCountMax);
+		for (int i = 0; i < drop; i++)
 		{
 			int a = Random.Range(0, 100);
 			string type = "";
@@ -488,7 +493,8 @@ public class AIStatus : MonoBehaviour
 
 	public void Parts()
 	{
-		for (int i = 0; i < Random.Range(PartsCountMin, PartsCountMax); i++)
+		int drop = Random.Range(PartsCountMin, PartsCountMax);
+		for (int i = 0; i < drop; i++)
 		{
 			Transform a = null;
 			a = (Transform)Instantiate(Resources.Load<Transform>("Parts/" + PartsType + Random.Range(1, MaxParts)), transform.position, transform.rotation);

@@ -46,6 +46,7 @@ public class Bullet : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D Col) {
 		// Type holds the shooter's tag, so a bullet never hits its own side.
 		if (Type != Col.tag) {
+			CritHit = false;
 			// Integer roll 0 to 99 compared with <=, so HitChance 0 still hits 1 time in 100 and
 			// 99 or more always hits.
 			int E = Random.Range(0, 100);
@@ -58,8 +59,6 @@ public class Bullet : MonoBehaviour {
 						CDam = Random.Range(DamageMin, DamageMax);
 					}
 					float ACrit = Random.Range(0.0f, 100.0f);
-					// CritHit stays true once set and is passed on to later hits by the same
-					// bullet.
 					if(ACrit <= CritChance) {
 						CDam = CDam * CritDamage;
 						CritHit = true;

@@ -40,8 +40,19 @@ public class DamageArea : MonoBehaviour {
 		}
 	}
 	
+	// One countdown for the whole zone, once a physics step: when it runs out, every collider
+	// inside takes a tick, and the next step starts it again.
+	void FixedUpdate () {
+		if(DamageTime > 0) {
+			DamageTime -= Time.deltaTime;
+		} else {
+			DamageTime = DamageRate;
+		}
+	}
+	
 	void OnTriggerEnter2D (Collider2D Col) {
 		if (Type != Col.tag) {
+			CritHit = false;
 			int E = Random.Range(0, 100);
 			// Same 0 to 99 integer roll as Bullet, so a zero HitChance still hits sometimes.
 			if (E <= HitChance) {
@@ -98,34 +109,53 @@ public class DamageArea : MonoBehaviour {
 	}
 	
 	void OnTriggerStay2D (Collider2D Col) {
-		// DamageTime is shared by all colliders inside, so each tick's countdown is used up by
-		// whichever collider triggers first.
-		if(DamageTime > 0) {
-			DamageTime -= Time.deltaTime;
-		} else {
+		if(DamageTime <= 0) {
 			if (Type != Col.tag) {
+				CritHit = false;
 				int E = Random.Range(0, 100);
 				if (E <= HitChance) {
 					if(Col.tag == "Enemy") {
-						float CDam = Random.Range(DamageMin, DamageMax);
+						float CDam;
+						if(GameObject.Find("GameSystem") != null) {
+							CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+						} else {
+							CDam = Random.Range(DamageMin, DamageMax);
+						}
 						float ACrit = Random.Range(0.0f, 100.0f);
 						if(ACrit <= CritChance) {
-							// Here the game multiplier applies only on crits and needs a
-							// GameSystem object to exist, unlike the entry hit.
-							CDam = CDam * CritDamage * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+							CDam = CDam * CritDamage;
 							CritHit = true;
 						}
 						Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
 						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
 						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 					}
-					// Unlike entry hits, this tick hits the player for any Type other than Player,
-					// Ally zones included.
-					if(Col.tag == "Player") {
-						float CDam = Random.Range(DamageMin, DamageMax);
+					if(Col.tag == "Ally" && Type != "Player") {
+						float CDam;
+						if(GameObject.Find("GameSystem") != null) {
+							CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+						} else {
+							CDam = Random.Range(DamageMin, DamageMax);
+						}
 						float ACrit = Random.Range(0.0f, 100.0f);
 						if(ACrit <= CritChance) {
-							CDam = CDam * CritDamage * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+							CDam = CDam * CritDamage;
+							CritHit = true;
+						}
+						Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
+						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
+						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
+					}
+					if(Col.tag == "Player" && Type != "Ally") {
+						float CDam;
+						if(GameObject.Find("GameSystem") != null) {
+							CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
+						} else {
+							CDam = Random.Range(DamageMin, DamageMax);
+						}
+						float ACrit = Random.Range(0.0f, 100.0f);
+						if(ACrit <= CritChance) {
+							CDam = CDam * CritDamage;
 							CritHit = true;
 						}
 						Col.GetComponent<PlayerShip>().Damage(CDam, RegenPenalty, CritHit);
@@ -138,9 +168,6 @@ public class DamageArea : MonoBehaviour {
 					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 				}
 			}
-			
-			// Resets after every tick, hit or miss, so DamageRate 0.5 hits at most twice a second.
-			DamageTime = DamageRate;
 		}
 	}
 	

@@ -24,10 +24,9 @@ public class GameCamera : MonoBehaviour {
 				}
 		if (NoRotate) {
 			MyTransform.eulerAngles = new Vector3 (0, 0, 0);
-				} else {
-						// Throws if the camera has no parent, which is the state after Load
-						// detaches it.
-						MyTransform.eulerAngles = MyTransform.parent.eulerAngles;
+				} else if (Target != null) {
+						// Load detaches the camera, so it turns with the target it follows.
+						MyTransform.eulerAngles = Target.eulerAngles;
 				}
 		if(Target != null){
 						// Moves a fraction of the remaining offset per frame (deltaTime*2), so the

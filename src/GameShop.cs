@@ -437,7 +437,7 @@ public class GameShop : MonoBehaviour {
 			{
 				if(IName == SellingShipName[i])
 				{
-					Count = BlackMarketCount[i];
+					Count = ShipCount[i];
 					break;
 				}
 			}

@@ -233,6 +233,7 @@ public class GameSystem : MonoBehaviour
 			} else 
 			{				
 				AllyHeroTimer = AllyHeroRate;
+				SpawnAllyHero(1, "Hero", "A");
 			}
 		}
 

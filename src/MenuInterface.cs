@@ -157,6 +157,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 		// just once.
 		if (Input.GetKey(KeyCode.Escape)){ //кнопочка бек на телефоне
 			GameMenu = Menu.Main; //основное меню чтоб точно было
+			Selling = false; ShipUpgrade = false;
 			Stats.RecordsSave(); //запись статистики, для сохранения настроек и всего остального.
 		}
 		// The fade-in stops by clearing MenuStart only one frame after the timer passes 0.
@@ -480,7 +481,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 				}	
 		} else {
 		//кнопка переключения на вещи
-			if(GUI.Button(new Rect(Screen.width/2*1.1f,Screen.height/2*0.1f,Screen.width/8,Screen.height/12), Stats.LoadText.MenuText[12], MenuSkin.GetStyle("Button"))){
+			if(GUI.Button(new Rect(Screen.width/2*1.1f,Screen.height/2*0.1f,Screen.width/8,Screen.height/12), Stats.LoadText.MenuText[12], MenuSkin.GetStyle("Button"))) if (!Selling){
 				ShipShop = false;ShopList = 0;}
 			//кнопка прокрутки влево списка товаров, которые можно купить
 			if(GUI.Button(new Rect(Screen.width/2*1.755f,Screen.height/2*1.125f,Screen.width/8,Screen.height/12), Stats.LoadText.MenuText[10], MenuSkin.GetStyle("Button"))){
@@ -577,8 +578,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 		// This is the buy/upgrade overlay. It is drawn after the list on the same pass, so it
 		// covers the list, but the list's buttons still get input. That is why every list button
 		// above checks !Selling. ShipShop decides whether CurrItemSellNum indexes ships or items,
-		// so it must not change while Selling is true. The page toggle checks Selling only on the
-		// item side.
+		// so it must not change while Selling is true; both page toggles check Selling.
 		if (Selling){ //таким образом - если мы в режиме покупки - вкл его - и он никак не будет зависеть от переключения меню - полностью перерисовывается доп слоем
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load("SellItem") as Texture2D); //Заставка Обзор вещи в подробностях как реклама по телеку, блин
 			 if (ShipShop){ // если нам выбрали корабль

@@ -320,16 +320,16 @@ public class PlayerShip : MonoBehaviour {
 			LevelUp();
 		}
 		
-		if (GunAmmo<=0)
-		{
-			Reload();
-		}
-		
 		// Single-shot guns use the fire rate as their reload rate, so Reload waits one normal shot
 		// interval.
 		if (GunAmmoMax==1)
 		{
 			CaseRate=FFireRate;
+		}
+		
+		if (GunAmmo<=0)
+		{
+			Reload();
 		}
 		
 		// When energy reaches its cap, PowerTimer counts down and PowerMax is set once it runs
@@ -727,7 +727,7 @@ public class PlayerShip : MonoBehaviour {
 		for (int i=0;i<BulletCount;i++)
 		{
 		    Transform Bul=(Transform) Instantiate(Bullet,BulPos[CurrPos].position,transform.rotation);
-			float Err=Random.Range(-FireError,FireError);
+			float Err=Random.Range(-FFireError,FFireError);
 			Bul.eulerAngles=new Vector3(0,0,transform.up.z+Err);
 			Bul.GetComponent<Bullet>().FlyVector=transform.up;
 			Bul.GetComponent<Bullet>().Effect.eulerAngles=transform.eulerAngles;
@@ -945,9 +945,9 @@ public class PlayerShip : MonoBehaviour {
 		Transform Dmg=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
 		
 		GameText DmgText=Dmg.GetComponent<GameText>();
-		// The shield fully absorbs a hit only when it is strictly larger than the raw damage, and
-		// the reduced amount is what gets subtracted.
-		if(Shield>Damage)
+		// The shield fully absorbs a hit only when it is strictly larger than the reduced damage,
+		// and the reduced amount is what gets subtracted.
+		if(Shield>Damage*(1-FShieldDefence/(FShieldDefence+75)))
 		{			
 			Damage*=(1-FShieldDefence/(FShieldDefence+75));
 			Stats.Achives.AddProgress("DamageShield",(int) Damage);
@@ -988,8 +988,8 @@ public class PlayerShip : MonoBehaviour {
 		
 		
 		
-		// When armour is not above the leftover damage, it drops to 0 and the ship dies.
-		if (Armor>Damage)
+		// When armour is not above the reduced leftover damage, it drops to 0 and the ship dies.
+		if (Armor>Damage*(1-FArmorDefence/(FArmorDefence+50)))
 		{
 			Damage*=(1-FArmorDefence/(FArmorDefence+50));
 			Stats.Achives.AddProgress("DamageArmor",(int) Damage);
@@ -1024,7 +1024,10 @@ public class PlayerShip : MonoBehaviour {
 			Damage-=Armor;
 			}
 			Armor=0;
-			Death();
+			if (!Destroyed)
+			{
+				Death();
+			}
 		}
 		
 	}
@@ -1304,8 +1307,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1319,8 +1322,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1334,8 +1337,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1349,8 +1352,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1364,8 +1367,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1379,8 +1382,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;
@@ -1395,8 +1398,8 @@ public class PlayerShip : MonoBehaviour {
 				LCargoMax=(int)(CargoMax*0.1f*Level);
 				LShieldMax=ShieldMax*0.1f*Level;
 				LArmorMax=ArmorMax*0.1f*Level;
-				LShieldRes=ShieldDefence*0.1f*Level;
-				LArmorRes=ArmorDefence*0.1f*Level;
+				LShieldRes=ShieldRestore*0.1f*Level;
+				LArmorRes=ArmorRestore*0.1f*Level;
 				LShieldDefence=ShieldDefence*0.1f*Level;
 				LArmorDefence=ArmorDefence*0.1f*Level;
 				LMinDamage=MinDamage*0.1f*Level;

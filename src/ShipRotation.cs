@@ -19,7 +19,7 @@ public class ShipRotation : MonoBehaviour
 
     void Start()
     {
-
+        RotateAngle = Ship.eulerAngles.z;
     }
 
     void Update()
@@ -59,6 +59,7 @@ public class ShipRotation : MonoBehaviour
         }
 
         // Using stick control
+        // A released stick (value zero) keeps the last angle, so the ship holds its heading.
         if (Joystick.JoystickValue.x < 0)
         {
             // Vector3.Angle has no sign, so the stick's x side picks the half circle; x greater
@@ -66,7 +67,7 @@ public class ShipRotation : MonoBehaviour
             RotateAngle = Vector3.Angle(Vector3.up, (Vector3)Joystick.JoystickValue.normalized);
         }
 
-        else
+        else if (Joystick.JoystickValue != Vector2.zero)
         {
             RotateAngle = -Vector3.Angle(Vector3.up, (Vector3)Joystick.JoystickValue.normalized) + 360;
         }

@@ -80,11 +80,11 @@ public class Spawner : MonoBehaviour
         // Get spawned
         for (int i = 0; i < Spawned.Count; i++)
         {
-            // Removing while indexing forward skips the element that moves into this slot, so
-            // consecutive nulls can survive until a later pass.
+            // i-- rechecks the slot the removal shifted down.
             if (Spawned[i] == null)
             {
                 Spawned.Remove(Spawned[i]);
+                i--;
             }
         }
 

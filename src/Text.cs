@@ -1137,7 +1137,7 @@ public class Text : MonoBehaviour {
 			EliteEnemyVoice.Add ("One in my top!");
 			// The random number is rolled here, separately from the Russian branch, so switching
 			// language changes it.
-			EliteEnemyVoice.Add ("You will" + UnityEngine.Random.Range (150, 20000) + " in my rating");
+			EliteEnemyVoice.Add ("You will " + UnityEngine.Random.Range (150, 20000) + " in my rating");
 			EliteEnemyVoice.Add ("Not just kill me.");
 			EliteEnemyVoice.Add ("You're just wasting my time.");
 			EliteEnemyVoice.Add ("You lose!");

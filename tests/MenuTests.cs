@@ -77,6 +77,8 @@ public class MenuTests : GameTest
 
 		Click("Ships");
 		ClickNth("Select", 2);
+		Click("Items");
+		Assert.True(Menu.ShipShop, "the toggle under the buy overlay stays shut");
 		Click("2500");
 		int shadow = Stats.Shop.FindShipNum("ShadowMk1");
 		Assert.Equal(2250, Stats.ImperialMoney);

@@ -24,6 +24,7 @@ public class MissionTests : GameTest
 		Assert.All(Engine.ActiveObjects().Where(g => g.name == "Price"), p => Assert.EndsWith(" $", p.GetComponent<TextMesh>().text));
 		for (int i = 0; i < 4; i++) Assert.Equal(Player.transform, GameObject.Find("EnemySpawn" + i).transform.parent);
 		Assert.Equal(Player.transform, Find<GameCamera>("Main Camera").Target);
+		Assert.True(Player.FireTime <= 60f / Player.FFireRate, "the first reload waits one shot interval");
 		Assert.Empty(Errors);
 	}
 
@@ -46,6 +47,9 @@ public class MissionTests : GameTest
 	public void SticksKeysAndThrustersFlyTheShip()
 	{
 		StartMission();
+		Assert.Equal(270f, Player.transform.eulerAngles.z, 1);
+		GameCamera camera = Find<GameCamera>("Main Camera");
+		camera.NoRotate = false;
 		Assert.Equal(100f, Find<EasyJoystick>("MoveStick").ZoneRadius);
 		AIStatus near = Spawn("Astro/A1", Player.transform.position + new Vector3(0, 6, 0)).GetComponent<AIStatus>();
 		AIStatus far = Spawn("Astro/A1", Player.transform.position + new Vector3(0, 60, 0)).GetComponent<AIStatus>();
@@ -71,6 +75,8 @@ public class MissionTests : GameTest
 		Assert.InRange(Player.transform.eulerAngles.z, 240f, 268f);
 		GameHost.Stick("turn", 0, 0);
 		GameHost.Wait(0.5f);
+		Assert.InRange(Player.transform.eulerAngles.z, 240f, 268f);
+		Assert.Equal(Player.transform.eulerAngles.z, camera.transform.eulerAngles.z, 1);
 
 		before = Player.transform.position;
 		Assert.True(GameHost.Key("W", 1));
@@ -144,10 +150,24 @@ public class MissionTests : GameTest
 		Assert.Equal(75f, p.Armor, 3);
 		p.Damage(105, 2, false);
 		Assert.Equal(0f, p.Shield);
-		Assert.Equal(75f - 60f * (1 - p.FArmorDefence / (p.FArmorDefence + 50)), p.Armor, 3);
-		Assert.False(p.Destroyed);
+		float armorFactor = 1 - p.FArmorDefence / (p.FArmorDefence + 50);
+		Assert.Equal(75f - 60f * armorFactor, p.Armor, 3);
+		float armor = p.Armor;
+		p.Damage(armor + 3, 2, false);
+		Assert.Equal(armor - (armor + 3) * armorFactor, p.Armor, 3);
+		Assert.False(p.Destroyed, "the reduced hit is below the armor");
+		p.AShieldDefence = 25;
+		p.PlayerStats();
+		p.Shield = 45;
+		armor = p.Armor;
+		p.Damage(50, 2, false);
+		Assert.Equal(45f - 50f * 0.75f, p.Shield, 3);
+		Assert.Equal(armor, p.Armor, 3);
+		int explosions = Count("Explosion");
+		p.Damage(500, 2, true);
 		p.Damage(500, 2, true);
 		Assert.True(p.Destroyed);
+		Assert.Equal(explosions + 1, Count("Explosion"));
 	}
 
 	[Fact]
@@ -165,8 +185,15 @@ public class MissionTests : GameTest
 		quest.QuestActive = true;
 		quest.QuestName = "HunterDestroy";
 		quest.ProgressMax = 5;
-		elite.LastDamage = "Player";
-		elite.Death();
+		boss.Shield = 0;
+		boss.Armor = 30;
+		boss.ArmorDefence = 500;
+		boss.Damage(40, 0, "Player", false);
+		Assert.Equal(10f, boss.Armor, 3);
+		elite.Shield = 0;
+		elite.Damage(100000, 0, "Player", false);
+		elite.Damage(100000, 0, "Player", false);
+		Assert.Equal(1, Player.Kills);
 		boss.LastDamage = "Player";
 		boss.Death();
 		GameHost.Frames(1);
@@ -177,6 +204,74 @@ public class MissionTests : GameTest
 		Assert.Equal(1, Stats.Achives.AProgressCount[Stats.Achives.AName.IndexOf("DestroyBoss1")]);
 		Assert.Equal(2, Count("Art("));
 		Assert.Equal(1f, quest.Progress);
+	}
+
+	[Fact]
+	public void DamageZonesTickEveryoneInsideButTheirOwnSide()
+	{
+		StartMission();
+		World.DamageMultiple = 2;
+		Vector3 at = Player.transform.position + new Vector3(0, 30, 0);
+		AIStatus[] allies = { Spawn("SecondAmmo/Dusk", at).GetComponent<AIStatus>(), Spawn("SecondAmmo/Dusk", at + new Vector3(1, 0, 0)).GetComponent<AIStatus>() };
+		foreach (AIStatus ally in allies) { ally.GetComponent<AIFly>().enabled = false; ally.ShieldMax = ally.Shield = 1000; }
+		DamageArea enemyZone = Spawn("Skills/Saber", at).GetComponent<DamageArea>();
+		enemyZone.AreaCreate(10, 10, "Enemy", 0, 0, 1, 0);
+		enemyZone.HitChance = 100;
+		DamageArea allyZone = Spawn("Skills/Saber", Player.transform.position).GetComponent<DamageArea>();
+		allyZone.AreaCreate(10, 10, "Ally", 0, 0, 1, 0);
+		allyZone.HitChance = 100;
+		GameHost.Wait(1.2f);
+		// The entry hit and two ticks, each 10 times DamageMultiple 2, for both allies alike.
+		Assert.Equal(60f, 1000 - allies[0].Shield, 3);
+		Assert.Equal(60f, 1000 - allies[1].Shield, 3);
+		Assert.Equal(Player.FShieldMax, Player.Shield);
+		Assert.Empty(Errors);
+	}
+
+	[Fact]
+	public void EnemyBaseBuildsItsGuardBeforeSendingIt()
+	{
+		StartMission();
+		AIBase station = Spawn("Enemy/BaseA1", Player.transform.position + new Vector3(0, 60, 0)).GetComponent<AIBase>();
+		station.AttackPlayer = true;
+		GameHost.Wait(35);
+		Assert.Equal(station.DefenderShipsMax, station.DefenderShips.Count);
+		Assert.All(station.DefenderShips, d => Assert.True(d.GetComponent<AIFly>().Secury));
+	}
+
+	[Fact]
+	public void AShipWhoseTargetIsDestroyedOrbitsItselfNotTheWreck()
+	{
+		StartMission();
+		World.SpawnEnemy(1, "Hunter", "A", 2);
+		GameHost.Frames(2);
+		AIFly hunter = Engine.ActiveObjects().First(g => g.name.StartsWith("HunterA1")).GetComponent<AIFly>();
+		Transform drone = Spawn("SecondAmmo/Dusk", hunter.transform.position + new Vector3(40, 0, 0));
+		hunter.FindPlayer = false;
+		hunter.Target = drone;
+		GameHost.Frames(1);
+		Object.Destroy(drone.gameObject);
+		GameHost.Frames(1);
+		hunter.ResetPointTime = 0;
+		GameHost.Frames(1);
+		Assert.True(Vector2.Distance(hunter.MovePos, hunter.transform.position) < 12);
+	}
+
+	[Fact]
+	public void AnAllyHeroComesFromTheBaseWhenItsTimerRunsOut()
+	{
+		StartMission();
+		World.AllyHeroTimer = 0;
+		GameHost.Frames(2);
+		Transform hero = World.AllyHero;
+		Assert.True(hero != null, "no ally hero");
+		Assert.Equal("Ally", hero.tag);
+		Assert.True(Vector3.Distance(hero.position, GameObject.Find("StarBase").transform.position) < 8);
+		Assert.Equal(Player.transform, hero.GetComponent<AIFly>().TargetSecury);
+		World.AllyHeroTimer = 0;
+		GameHost.Frames(2);
+		Assert.Equal(1, Count("HeroA1"));
+		Assert.Empty(Errors);
 	}
 
 	[Fact]
@@ -348,6 +443,7 @@ public class MissionTests : GameTest
 		Assert.Equal(1, ship.Level);
 		Assert.Equal(30f, ship.MaxExp, 3);
 		Assert.Equal(7.5f, ship.LShieldMax, 3);
+		Assert.Equal(ship.ShieldRestore * 0.1f, ship.LShieldRes, 3);
 
 		World.LevelDif = 3;
 		World.GameTime = 2;
