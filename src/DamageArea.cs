@@ -114,23 +114,8 @@ public class DamageArea : MonoBehaviour {
 				CritHit = false;
 				int E = Random.Range(0, 100);
 				if (E <= HitChance) {
-					if(Col.tag == "Enemy") {
-						float CDam;
-						if(GameObject.Find("GameSystem") != null) {
-							CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
-						} else {
-							CDam = Random.Range(DamageMin, DamageMax);
-						}
-						float ACrit = Random.Range(0.0f, 100.0f);
-						if(ACrit <= CritChance) {
-							CDam = CDam * CritDamage;
-							CritHit = true;
-						}
-						Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
-						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
-					}
-					if(Col.tag == "Ally" && Type != "Player") {
+					// Allies take ticks from any zone but the Player's, as on entry.
+					if(Col.tag == "Enemy" || (Col.tag == "Ally" && Type != "Player")) {
 						float CDam;
 						if(GameObject.Find("GameSystem") != null) {
 							CDam = Random.Range(DamageMin, DamageMax) * GameObject.Find("GameSystem").GetComponent<GameSystem>().DamageMultiple;
