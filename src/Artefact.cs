@@ -40,25 +40,25 @@ public class Artefact : MonoBehaviour {
 				break;
 			case "AddCargo":
 				// Truncated to int, so with CargoMax 25 and Count 1 the bonus is (int)2.5 = 2.
-				ShipStats.ACargoMax += (int)((float)ShipStats.CargoMax * 0.1f * Count);
+				ShipStats.ACargoMax += (int)(ShipStats.CargoMax * 0.1f * Count);
 				break;
 			case "ShieldRegen":
-				ShipStats.AShieldRes += 1.0f * (float)Count;
+				ShipStats.AShieldRes += 1.0f * Count;
 				break;
 			case "ShieldDefRegen":
-				ShipStats.AShieldRestoreSafe += 4.0f * (float)Count;
+				ShipStats.AShieldRestoreSafe += 4.0f * Count;
 				break;
 			case "ShieldStay":
-				ShipStats.AShieldRestoreStay += 8.0f * (float)Count;
+				ShipStats.AShieldRestoreStay += 8.0f * Count;
 				break;
 			case "ArmorRegen":
-				ShipStats.AArmorRes += 1.0f * (float)Count;
+				ShipStats.AArmorRes += 1.0f * Count;
 				break;
 			case "ArmorDefRegen":
-				ShipStats.AArmorRestoreSafe += 4.0f * (float)Count;
+				ShipStats.AArmorRestoreSafe += 4.0f * Count;
 				break;
 			case "ArmorStay":
-				ShipStats.AArmorRestoreStay += 8.0f * (float)Count;
+				ShipStats.AArmorRestoreStay += 8.0f * Count;
 				break;
 			case "Damage":
 				ShipStats.AMinDamage += ShipStats.MinDamage * 0.1f * Count;

@@ -14,7 +14,7 @@ public class DropItems : MonoBehaviour {
 	void Start () {
 		// The icon swap is optional; without an Icons sprite for SubItem the prefab sprite stays.
 		if(Resources.Load<Sprite>("Icons/" + SubItem) != null) {
-			GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Icons/" + SubItem) as Sprite;
+			GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Icons/" + SubItem);
 		}
 	}
 	// Update is called once per frame

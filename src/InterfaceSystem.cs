@@ -267,8 +267,8 @@ public class InterfaceSystem : MonoBehaviour
 			//Bars
 			GUI.DrawTexture (new Rect((Screen.width/ 2)*0.16f, (Screen.height/2)*0.085f, (Screen.width / 6.1f) * (PlayerControl.Shield / PlayerControl.FShieldMax), Screen.width/65), ShieldBar);
 			GUI.DrawTexture (new Rect((Screen.width / 2)*0.129f, (Screen.height/2)*0.1795f, (Screen.width / 6.1f) * (PlayerControl.Armor / PlayerControl.FArmorMax), Screen.width/65), ArmorBar);
-			GUI.DrawTexture (new Rect((Screen.width / 2)*0.0925f, (Screen.height/2)*0.2835f, (Screen.width / 6.1f) * ((float)PlayerControl.Cargo / (float)PlayerControl.FCargoMax), Screen.width/65), CargoBar);
-			GUI.DrawTexture (new Rect((Screen.width / 2)*0.0625f, (Screen.height/2)*0.382f, (Screen.width / 6.1f) * ((float)PlayerControl.SecondAmmoCount / (float)PlayerControl.FAmmoStoreMax), Screen.width/65), AmmoBar);
+			GUI.DrawTexture (new Rect((Screen.width / 2)*0.0925f, (Screen.height/2)*0.2835f, (Screen.width / 6.1f) * ((float)PlayerControl.Cargo / PlayerControl.FCargoMax), Screen.width/65), CargoBar);
+			GUI.DrawTexture (new Rect((Screen.width / 2)*0.0625f, (Screen.height/2)*0.382f, (Screen.width / 6.1f) * ((float)PlayerControl.SecondAmmoCount / PlayerControl.FAmmoStoreMax), Screen.width/65), AmmoBar);
 			// The background frame is drawn after the bars so that it sits on top of them.
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load<Texture2D>("Background"));
 			//Text

@@ -233,9 +233,9 @@ public Menu GameMenu; //активное меню - главное, игра, п
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load("MainMenu") as Texture2D); //Главный фон (дополнительные изображения на меню загружаются по ходу событий чтоб не тратить ресурсы на лежание.
 			GUI.DrawTexture(new Rect(0,0,Screen.width/5.5f,Screen.height/6), Resources.Load("LevelBar") as Texture2D); //фон для апгрейда профиля.
 			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[6] +": "+ Stats.PlayerLevel, MenuSkin.GetStyle("Label")); //уровень профиля			
-			// The casts to float avoid integer division. For example, 30 of 120 experience gives
+			// The cast to float avoids integer division. For example, 30 of 120 experience gives
 			// (int)(0.25*100) = 25%. The int cast truncates, so 119 of 120 shows 99%.
-			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/(float)Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label")); //опыт профиля от 0 до 100%
+			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label")); //опыт профиля от 0 до 100%
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), " "+ Stats.ImperialMoney, MenuSkin.GetStyle("Label")); //деньги имперские в цифрах
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), " "+ Stats.BlackMarketMoney, MenuSkin.GetStyle("Label")); //деньги с черного рынка в цифрах
 			GUI.DrawTexture(new Rect(Screen.width/2*0.155f,Screen.height/2*0.03f,Screen.width/28,Screen.width/28), Resources.Load("IC") as Texture2D); //Иконка имперской валюты, ну или деньги
@@ -263,7 +263,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 			 if(GUI.Button(new Rect(Screen.width/2*1.5f,Screen.height/2*1.695f,Screen.width/5,Screen.height/12), Stats.LoadText.MenuText[5], MenuSkin.GetStyle("Button"))){Stats.RecordsSave();Application.Quit();} //кнопка выхода из игры
 		break;
 		case Menu.Game: //меню с новостями и кораблем
-			GUI.DrawTexture(new Rect(0,0,Screen.width/1f,Screen.height/1f), Resources.Load("GameStart") as Texture2D); //Заставка Игра с кораблем
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load("GameStart") as Texture2D); //Заставка Игра с кораблем
 			// The ship icon is found in three steps: ShipOpened[CurrShip] gives a name,
 			// FindShipNum turns it into a shop index, and SellingShipName at that index names the
 			// texture under "Icons/". CurrShip must be a valid index into ShipOpened.
@@ -411,7 +411,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 				GUI.Label (new Rect(Screen.width/2*0.075f,Screen.height/2*1.175f,Screen.width/6,Screen.height/3.5f), ShopMessage, MenuSkin.GetStyle("Label")); //сообщение торгаша магазина.
 			GUI.DrawTexture(new Rect(0,0,Screen.width/5.5f,Screen.height/6), Resources.Load("LevelBar") as Texture2D); //данные о статистике - деньги и тд
 			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[6] +": "+ Stats.PlayerLevel, MenuSkin.GetStyle("Label"));			
-			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/(float)Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label"));
+			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label"));
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), " "+ Stats.ImperialMoney, MenuSkin.GetStyle("Label"));
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), " "+ Stats.BlackMarketMoney, MenuSkin.GetStyle("Label"));
 			GUI.DrawTexture(new Rect(Screen.width/2*0.155f,Screen.height/2*0.03f,Screen.width/28,Screen.width/28), Resources.Load("IC") as Texture2D);
@@ -593,7 +593,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 					switch(Stats.Shop.SellShipStatus[CurrItemSellNum]){ //анализ статуса для того, чтоб наши кораблики не разбегались.
 					case 1: //если доступны всем - т.е. имперские
 					GUI.DrawTexture(new Rect(Screen.width/2*1.245f,Screen.height/2*1.515f,Screen.width/26,Screen.width/26), Resources.Load("IC") as Texture2D); //иконка для покупки имперскими
-					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.ImperialShipCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){ //надписи, для кнопки которая будет покупки корабля
+					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.ImperialShipCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){ //надписи, для кнопки которая будет покупки корабля
 						Stats.Shop.BuyItem(CurrItemSellNum,1,"Ship",1); //покупка корабля
 						Selling = false; //выключение покупки - для перехода на обычный интерфейс магазина
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
@@ -601,7 +601,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 					break;
 					case 2: //если не имперским - то все равно можно купить
 					GUI.DrawTexture(new Rect(Screen.width/2*1.575f,Screen.height/2*1.51f,Screen.width/26,Screen.width/26), Resources.Load("BMC") as Texture2D); //кнопка для покупки того же на черном рынке.
-					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketShipCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketShipCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,2,"Ship",2); //собственно покупка
 						Selling = false; //выключение покупки
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
@@ -611,13 +611,13 @@ public Menu GameMenu; //активное меню - главное, игра, п
 					GUI.DrawTexture(new Rect(Screen.width/2*1.245f,Screen.height/2*1.515f,Screen.width/26,Screen.width/26), Resources.Load("IC") as Texture2D);
 					// Status 3 charges SubImperialShipCost for the imperial price, not
 					// ImperialShipCost. The black market price is the same array as in status 2.
-					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.SubImperialShipCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.SubImperialShipCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,1,"Ship",3);
 						Selling = false;
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
 					}
 					GUI.DrawTexture(new Rect(Screen.width/2*1.575f,Screen.height/2*1.51f,Screen.width/26,Screen.width/26), Resources.Load("BMC") as Texture2D);
-					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketShipCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketShipCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,2,"Ship",3);
 						Selling = false;
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
@@ -634,13 +634,13 @@ public Menu GameMenu; //активное меню - главное, игра, п
 					// The upgrade cost is asked for each currency separately (1 imperial, 2 black
 					// market). Both flags are cleared after an upgrade, so the next overlay opens
 					// as a plain purchase.
-					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.UpgradeShipCost(CurrItemSellNum, 1) + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.UpgradeShipCost(CurrItemSellNum, 1), MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.UpgradeShipLevel(CurrItemSellNum,1); //улучшение корабля
 						Selling = false; ShipUpgrade = false; //выключение всех просмоторов
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
 					}
 					GUI.DrawTexture(new Rect(Screen.width/2*1.575f,Screen.height/2*1.51f,Screen.width/26,Screen.width/26), Resources.Load("BMC") as Texture2D);
-					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.UpgradeShipCost(CurrItemSellNum, 2) + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.UpgradeShipCost(CurrItemSellNum, 2), MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.UpgradeShipLevel(CurrItemSellNum,2);
 						Selling = false; ShipUpgrade = false;
 						GenerateGameMessage("BuyShip"); //новое сообщение от торгаша
@@ -655,26 +655,26 @@ public Menu GameMenu; //активное меню - главное, игра, п
 					switch(Stats.Shop.SellItemStatus[CurrItemSellNum]){ //соответственная логика покупки - каждая вещь может быть куплена только по разным валютам
 				case 1: //1 вариант - покупка только имперской вещи
 					GUI.DrawTexture(new Rect(Screen.width/2*1.245f,Screen.height/2*1.515f,Screen.width/26,Screen.width/26), Resources.Load("IC") as Texture2D);
-					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.ImperialItemCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.ImperialItemCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,1,"Art",1); Selling = false; //покупка вещи
 						GenerateGameMessage("BuyItem"); //сообщение в магазинчик, дабы он звал нас как и бывало прежде
 					}
 					break;
 					case 2: //2 вариант - покупка только черной вещи
 					GUI.DrawTexture(new Rect(Screen.width/2*1.575f,Screen.height/2*1.51f,Screen.width/26,Screen.width/26), Resources.Load("BMC") as Texture2D); //для черной валюты
-					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketItemCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketItemCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,2,"Art",2); Selling = false; //покупка вещи
 						GenerateGameMessage("BuyItem"); //сообщение в магазинчик, дабы он звал нас как и бывало прежде
 					}
 					break;
 					case 3: //3 вариант - покупка как черная, так и имперская.
 					GUI.DrawTexture(new Rect(Screen.width/2*1.245f,Screen.height/2*1.515f,Screen.width/26,Screen.width/26), Resources.Load("IC") as Texture2D);
-					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.SubImperialItemCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*0.85f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.SubImperialItemCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,1,"Art",3); Selling = false; //покупка вещи
 						GenerateGameMessage("BuyItem"); //сообщение в магазинчик, дабы он звал нас как и бывало прежде
 					}
 					GUI.DrawTexture(new Rect(Screen.width/2*1.575f,Screen.height/2*1.51f,Screen.width/26,Screen.width/26), Resources.Load("BMC") as Texture2D);
-					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketItemCost[CurrItemSellNum] + string.Empty, MenuSkin.GetStyle("ButtonShop"))){
+					if (GUI.Button(new Rect(Screen.width/2*1.175f,Screen.height/2*1.455f,Screen.width/5,Screen.height/8), string.Empty + Stats.Shop.BlackMarketItemCost[CurrItemSellNum], MenuSkin.GetStyle("ButtonShop"))){
 						Stats.Shop.BuyItem(CurrItemSellNum,2,"Art",3); Selling = false; //покупка вещи
 						GenerateGameMessage("BuyItem"); //сообщение в магазинчик, дабы он звал нас как и бывало прежде
 					}
@@ -804,7 +804,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load("MainMenu") as Texture2D); //Заставка главное меню
 			GUI.DrawTexture(new Rect(0,0,Screen.width/5.5f,Screen.height/6), Resources.Load("LevelBar") as Texture2D);
 			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[6] +": "+ Stats.PlayerLevel, MenuSkin.GetStyle("Label"));			
-			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/(float)Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label"));
+			GUI.Label(new Rect(Screen.width/2*0.01f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), Stats.LoadText.MenuText[7] +": "+ (int)(((float)Stats.PlayerExp/Stats.PlayerMaxExp)*100)+"%", MenuSkin.GetStyle("Label"));
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.05f,Screen.width/4,Screen.height/12), " "+ Stats.ImperialMoney, MenuSkin.GetStyle("Label"));
 			GUI.Label(new Rect(Screen.width/2*0.195f,Screen.height/2*0.15f,Screen.width/4,Screen.height/12), " "+ Stats.BlackMarketMoney, MenuSkin.GetStyle("Label"));
 			GUI.DrawTexture(new Rect(Screen.width/2*0.155f,Screen.height/2*0.03f,Screen.width/28,Screen.width/28), Resources.Load("IC") as Texture2D);
@@ -949,7 +949,7 @@ public Menu GameMenu; //активное меню - главное, игра, п
 		case Menu.Coming: //меню раздела в разработке
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), Resources.Load("InDevelop") as Texture2D); //Заставка в разработке
 			GUI.Label(new Rect(Screen.width/2*0.885f,Screen.height/2*0.95f,Screen.width/3,Screen.height/3), Stats.LoadText.MenuText[70], MenuSkin.GetStyle("Label")); //сообщение - надпись.
-			if(GUI.Button(new Rect(Screen.width/2*0.55f,Screen.height/2*1.375f,Screen.width/4,Screen.height/6),Stats.LoadText.MenuText[8]+string.Empty, MenuSkin.GetStyle("ButtonShop"))){ //кнопка выхода
+			if(GUI.Button(new Rect(Screen.width/2*0.55f,Screen.height/2*1.375f,Screen.width/4,Screen.height/6),Stats.LoadText.MenuText[8], MenuSkin.GetStyle("ButtonShop"))){ //кнопка выхода
 				GameMenu = Menu.Main; Stats.RecordsSave(); //в главное меню и сохраняемся!!
 			}
 			break;

@@ -64,12 +64,12 @@ public class ShipRotation : MonoBehaviour
         {
             // Vector3.Angle has no sign, so the stick's x side picks the half circle; x greater
             // than or equal to 0 maps to 360 minus the angle, giving 0 to 360.
-            RotateAngle = Vector3.Angle(Vector3.up, (Vector3)Joystick.JoystickValue.normalized);
+            RotateAngle = Vector3.Angle(Vector3.up, Joystick.JoystickValue.normalized);
         }
 
         else if (Joystick.JoystickValue != Vector2.zero)
         {
-            RotateAngle = -Vector3.Angle(Vector3.up, (Vector3)Joystick.JoystickValue.normalized) + 360;
+            RotateAngle = -Vector3.Angle(Vector3.up, Joystick.JoystickValue.normalized) + 360;
         }
     }
 }
