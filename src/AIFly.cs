@@ -87,7 +87,7 @@ public class AIFly : MonoBehaviour
     // A destination beyond MaxDistance from the origin is replaced by the origin.
     if(ZDistance > MaxDistance)
     {
-    MovePos = new Vector2(0, 0);
+    MovePos = Vector3.zero;
     }
     
     //IA

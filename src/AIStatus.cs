@@ -148,7 +148,7 @@ public class AIStatus : MonoBehaviour
 					if (CritHit == false)
 					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", new Color(1, 0, 1), 60); }
+					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
 				}
 				Shield -= a;
 			}
@@ -164,7 +164,7 @@ public class AIStatus : MonoBehaviour
 					if (CritHit == false)
 					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", new Color(1, 0, 1), 60); }
+					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
 				}
 				a -= Shield;
 			}
@@ -181,7 +181,7 @@ public class AIStatus : MonoBehaviour
 					if (CritHit == false)
 					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", new Color(1, 0, 1), 60); }
+					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
 				}
 				Armor -= a;
 			}
@@ -197,7 +197,7 @@ public class AIStatus : MonoBehaviour
 					if (CritHit == false)
 					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", new Color(1, 0, 1), 60); }
+					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
 				}
 				a -= Armor;
 			}

@@ -14,6 +14,6 @@ public class BackgroundMove : MonoBehaviour {
 		// with the player at x 100 puts it at x 25. Zero MoveSpeed gives infinite positions.
 		transform.position = new Vector3(PlayerPos.position.x / MoveSpeed, PlayerPos.position.y / MoveSpeed);
 		// Rotation is reset every frame so the background never turns with a parent.
-		transform.eulerAngles = new Vector3(0f,0f,0f);
+		transform.eulerAngles = Vector3.zero;
 	}
 }

@@ -23,7 +23,7 @@ public class GameCamera : MonoBehaviour {
 						Load ();
 				}
 		if (NoRotate) {
-			MyTransform.eulerAngles = new Vector3 (0, 0, 0);
+			MyTransform.eulerAngles = Vector3.zero;
 				} else if (Target != null) {
 						// Load detaches the camera, so it turns with the target it follows.
 						MyTransform.eulerAngles = Target.eulerAngles;

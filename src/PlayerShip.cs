@@ -562,7 +562,7 @@ public class PlayerShip : MonoBehaviour {
 		ControlPanel.gameObject.SetActive(true);
 		GetComponent<InterfaceSystem>().LoadImg();
 		PlayerShipLoad.SetActive(true);
-		transform.position=new Vector3(0,0,0);
+		transform.position=Vector3.zero;
 		EscapeLevel=false;
 		EscapeLevelTime=EscapeLevelRate;
 		
@@ -959,7 +959,7 @@ public class PlayerShip : MonoBehaviour {
 				}
 				else
 				{
-					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",new Color(1,0,1),60);
+					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",Color.magenta,60);
 				}
 			Shield-=Damage;
 			}
@@ -977,7 +977,7 @@ public class PlayerShip : MonoBehaviour {
 				}
 				else
 				{
-					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",new Color(1,0,1),60);
+					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",Color.magenta,60);
 				}
 			// The shield's remaining value is taken off the reduced damage, and the rest goes on
 			// to armour.
@@ -1001,7 +1001,7 @@ public class PlayerShip : MonoBehaviour {
 				}
 				else
 				{
-					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",new Color(1,0,1),60);
+					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",Color.magenta,60);
 				}
 			Armor-=Damage;
 			}
@@ -1019,7 +1019,7 @@ public class PlayerShip : MonoBehaviour {
 				}
 				else
 				{
-					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",new Color(1,0,1),60);
+					DmgText.CreateText("-"+Mathf.Round(Damage)+"!",Color.magenta,60);
 				}
 			Damage-=Armor;
 			}
