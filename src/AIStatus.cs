@@ -124,10 +124,10 @@ public class AIStatus : MonoBehaviour
 	{
 		Voice(2, "Damage");
 		Voice(1, "Attack");
-		float a = ADamage;
+		float damage = ADamage;
 		LastDamage = DamageTag;
-		Transform a0 = (Transform)Instantiate(Resources.Load<Transform>("GText"), transform.position + new Vector3(Random.Range(-1, 1), Random.Range(-1, 1), 1), Quaternion.identity);
-		GameText a1 = a0.GetComponent<GameText>();
+		Transform popup = (Transform)Instantiate(Resources.Load<Transform>("GText"), transform.position + new Vector3(Random.Range(-1, 1), Random.Range(-1, 1), 1), Quaternion.identity);
+		GameText popupText = popup.GetComponent<GameText>();
 
 		if (LastDamage == "Player")
 		{
@@ -135,71 +135,71 @@ public class AIStatus : MonoBehaviour
 			Player.Stats.Achives.AddProgress("Destruct", (int)ADamage);
 			if (Player.FindItem("EnergyVampire") >= 1)
 			{
-				Player.Shield += a * Player.FindItem("EnergyVampire") / 10;
+				Player.Shield += damage * Player.FindItem("EnergyVampire") / 10;
 			}
 		}
-		if (Shield > a * (1 - ShieldDefence / (ShieldDefence + 750)))
+		if (Shield > damage * (1 - ShieldDefence / (ShieldDefence + 750)))
 		{
-			a = a * (1 - ShieldDefence / (ShieldDefence + 750));
-			if (a > 0)
+			damage = damage * (1 - ShieldDefence / (ShieldDefence + 750));
+			if (damage > 0)
 			{
 				if (InGame == true)
 				{
 					if (CritHit == false)
-					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
+					{ popupText.CreateText("-" + Mathf.Round(damage), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
+					{ popupText.CreateText("-" + Mathf.Round(damage) + "!", Color.magenta, 60); }
 				}
-				Shield -= a;
+				Shield -= damage;
 			}
-			a = 0;
+			damage = 0;
 		}
 		else
 		{
-			a = a * (1 - ShieldDefence / (ShieldDefence + 750));
-			if (a > 0)
+			damage = damage * (1 - ShieldDefence / (ShieldDefence + 750));
+			if (damage > 0)
 			{
 				if (InGame == true)
 				{
 					if (CritHit == false)
-					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
+					{ popupText.CreateText("-" + Mathf.Round(damage), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
+					{ popupText.CreateText("-" + Mathf.Round(damage) + "!", Color.magenta, 60); }
 				}
-				a -= Shield;
+				damage -= Shield;
 			}
 			Shield = 0;
 		}
 
-		if (Armor > a * (1 - ArmorDefence / (ArmorDefence + 500)))
+		if (Armor > damage * (1 - ArmorDefence / (ArmorDefence + 500)))
 		{
-			a = a * (1 - ArmorDefence / (ArmorDefence + 500));
-			if (a > 0)
+			damage = damage * (1 - ArmorDefence / (ArmorDefence + 500));
+			if (damage > 0)
 			{
 				if (InGame == true)
 				{
 					if (CritHit == false)
-					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
+					{ popupText.CreateText("-" + Mathf.Round(damage), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
+					{ popupText.CreateText("-" + Mathf.Round(damage) + "!", Color.magenta, 60); }
 				}
-				Armor -= a;
+				Armor -= damage;
 			}
-			a = 0;
+			damage = 0;
 		}
 		else
 		{
-			a = a * (1 - ArmorDefence / (ArmorDefence + 500));
-			if (a > 0)
+			damage = damage * (1 - ArmorDefence / (ArmorDefence + 500));
+			if (damage > 0)
 			{
 				if (InGame == true)
 				{
 					if (CritHit == false)
-					{ a1.CreateText("-" + Mathf.Round(a), Color.red, 40); }
+					{ popupText.CreateText("-" + Mathf.Round(damage), Color.red, 40); }
 					else
-					{ a1.CreateText("-" + Mathf.Round(a) + "!", Color.magenta, 60); }
+					{ popupText.CreateText("-" + Mathf.Round(damage) + "!", Color.magenta, 60); }
 				}
-				a -= Armor;
+				damage -= Armor;
 			}
 			if (Armor > 0)
 			{
@@ -279,33 +279,31 @@ public class AIStatus : MonoBehaviour
 			{
 				CreditDrop();
 				WeaponAmmo();
-				int a = Random.Range(0, 100);
-				if (a >= 50)
+				if (Random.Range(0, 100) >= 50)
 				{
-					int a1 = Random.Range(0, 3);
-					Transform a2 = null;
-					switch (a1)
+					Transform pickup = null;
+					switch (Random.Range(0, 3))
 					{
 						case 0:
-							a2 = (Transform)Instantiate(Resources.Load<Transform>("Drop/Armor1"), transform.position, transform.rotation);
+							pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/Armor1"), transform.position, transform.rotation);
 							break;
 						case 1:
-							a2 = (Transform)Instantiate(Resources.Load<Transform>("Drop/Shield1"), transform.position, transform.rotation);
+							pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/Shield1"), transform.position, transform.rotation);
 							break;
 						case 2:
-							a2 = (Transform)Instantiate(Resources.Load<Transform>("Drop/Energy1"), transform.position, transform.rotation);
+							pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/Energy1"), transform.position, transform.rotation);
 							break;
 					}
-					a2.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-					a2.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+					pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+					pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 				}
 			}
 
 			if (ItemDrop == true)
 			{//Предметы
-				string a = Player.Stats.OpenItems.GenerateDropItem();
-				Transform a0 = (Transform)Instantiate(Resources.Load<Transform>("Drop/Art"), transform.position, Quaternion.identity);
-				a0.GetComponent<DropItems>().SubItem = a;
+				string item = Player.Stats.OpenItems.GenerateDropItem();
+				Transform art = (Transform)Instantiate(Resources.Load<Transform>("Drop/Art"), transform.position, Quaternion.identity);
+				art.GetComponent<DropItems>().SubItem = item;
 			}
 		}
 		Parts();
@@ -319,24 +317,24 @@ public class AIStatus : MonoBehaviour
 		int drop = Random.Range(CreditDropMin, CreditDropMax);
 		for (int i = 0; i < drop; i++)
 		{
-			int b = Random.Range(0, 101);
-			if (b >= 20 && b < 70)
+			int roll = Random.Range(0, 101);
+			if (roll >= 20 && roll < 70)
 			{
-				Transform a = (Transform)Instantiate(Resources.Load<Transform>("Drop/MoneyCase"), transform.position, transform.rotation);
-				a.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-				a.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+				Transform pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/MoneyCase"), transform.position, transform.rotation);
+				pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+				pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 			}
-			if (b >= 70 && b < 99)
+			if (roll >= 70 && roll < 99)
 			{
-				Transform a = (Transform)Instantiate(Resources.Load<Transform>("Drop/IC"), transform.position, transform.rotation);
-				a.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-				a.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+				Transform pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/IC"), transform.position, transform.rotation);
+				pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+				pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 			}
-			if (b >= 99)
+			if (roll >= 99)
 			{
-				Transform a = (Transform)Instantiate(Resources.Load<Transform>("Drop/BMC"), transform.position, transform.rotation);
-				a.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-				a.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+				Transform pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/BMC"), transform.position, transform.rotation);
+				pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+				pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 			}
 		}
 	}
@@ -346,13 +344,12 @@ public class AIStatus : MonoBehaviour
 		int drop = Random.Range(DropCountMin, DropCountMax);
 		for (int i = 0; i < drop; i++)
 		{
-			int a = Random.Range(0, 100);
+			int roll = Random.Range(0, 100);
 			string type = "";
-			Transform a1 = null;
 			switch (DropRate)
 			{
 				case 1:
-					if (a <= 80)
+					if (roll <= 80)
 					{
 						type = "ResA";
 					}
@@ -362,57 +359,57 @@ public class AIStatus : MonoBehaviour
 					}
 					break;
 				case 2:
-					if (a <= 60)
+					if (roll <= 60)
 					{
 						type = "ResA";
-					}if (a > 60 && a < 95)
+					}if (roll > 60 && roll < 95)
 					{
 						type = "ResB";
-					}if (a >= 95)
+					}if (roll >= 95)
 					{
 						type = "ResC";
 					}
 					break;
 				case 3:
-					if (a <= 40)
+					if (roll <= 40)
 					{
 						type = "ResA";
-					}if (a > 40 && a < 75)
+					}if (roll > 40 && roll < 75)
 					{
 						type = "ResB";
-					}if (a >= 75)
+					}if (roll >= 75)
 					{
 						type = "ResC";
 					}
 					break;
 				case 4:
-					if (a <= 60)
+					if (roll <= 60)
 					{
 						type = "ResB";
-					}if (a > 60 && a < 95)
+					}if (roll > 60 && roll < 95)
 					{
 						type = "ResC";
-					}if (a >= 95)
+					}if (roll >= 95)
 					{
 						type = "ResD";
 					}
 					break;
 				case 5:
-					if (a <= 60)
+					if (roll <= 60)
 					{
 						type = "ResC";
-					}if (a > 60 && a < 80)
+					}if (roll > 60 && roll < 80)
 					{
 						type = "ResD";
-					}if (a >= 80)
+					}if (roll >= 80)
 					{
 						type = "ResE";
 					}
 					break;
 			}
-			a1 = (Transform)Instantiate(Resources.Load<Transform>("Drop/" + type + Random.Range(1, 5)), transform.position, transform.rotation);
-			a1.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-			a1.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+			Transform pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/" + type + Random.Range(1, 5)), transform.position, transform.rotation);
+			pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+			pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 		}
 	}
 
@@ -421,13 +418,12 @@ public class AIStatus : MonoBehaviour
 		int drop = Random.Range(ExpCountMin, ExpCountMax);
 		for (int i = 0; i < drop; i++)
 		{
-			int a = Random.Range(0, 100);
+			int roll = Random.Range(0, 100);
 			string type = "";
-			Transform a1 = null;
 			switch (ExpRate)
 			{
 				case 1:
-					if (a <= 80)
+					if (roll <= 80)
 					{
 						type = "Exp1";
 					}
@@ -437,57 +433,57 @@ public class AIStatus : MonoBehaviour
 					}
 					break;
 				case 2:
-					if (a <= 60)
+					if (roll <= 60)
 					{
 						type = "Exp1";
-					}if (a > 60 && a < 95)
+					}if (roll > 60 && roll < 95)
 					{
 						type = "Exp2";
-					}if (a >= 95)
+					}if (roll >= 95)
 					{
 						type = "Exp3";
 					}
 					break;
 				case 3:
-					if (a <= 40)
+					if (roll <= 40)
 					{
 						type = "Exp1";
-					}if (a > 40 && a < 75)
+					}if (roll > 40 && roll < 75)
 					{
 						type = "Exp2";
-					}if (a >= 75)
+					}if (roll >= 75)
 					{
 						type = "Exp3";
 					}
 					break;
 				case 4:
-					if (a <= 60)
+					if (roll <= 60)
 					{
 						type = "Exp2";
-					}if (a > 60 && a < 95)
+					}if (roll > 60 && roll < 95)
 					{
 						type = "Exp3";
-					}if (a >= 95)
+					}if (roll >= 95)
 					{
 						type = "Exp4";
 					}
 					break;
 				case 5:
-					if (a <= 70)
+					if (roll <= 70)
 					{
 						type = "Exp3";
-					}if (a > 70 && a < 95)
+					}if (roll > 70 && roll < 95)
 					{
 						type = "Exp4";
-					}if (a >= 95)
+					}if (roll >= 95)
 					{
 						type = "Exp5";
 					}
 					break;
 			}
-			a1 = (Transform)Instantiate(Resources.Load<Transform>("Drop/" + type), transform.position, transform.rotation);
-			a1.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-			a1.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+			Transform pickup = (Transform)Instantiate(Resources.Load<Transform>("Drop/" + type), transform.position, transform.rotation);
+			pickup.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+			pickup.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 		}
 	}
 
@@ -496,10 +492,9 @@ public class AIStatus : MonoBehaviour
 		int drop = Random.Range(PartsCountMin, PartsCountMax);
 		for (int i = 0; i < drop; i++)
 		{
-			Transform a = null;
-			a = (Transform)Instantiate(Resources.Load<Transform>("Parts/" + PartsType + Random.Range(1, MaxParts)), transform.position, transform.rotation);
-			a.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-			a.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+			Transform part = (Transform)Instantiate(Resources.Load<Transform>("Parts/" + PartsType + Random.Range(1, MaxParts)), transform.position, transform.rotation);
+			part.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+			part.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 		}
 	}
 
@@ -521,10 +516,9 @@ public class AIStatus : MonoBehaviour
 		}
 		if (ammo != 0)
 		{
-			Transform a = null;
-			a = (Transform)Instantiate(Resources.Load<Transform>("Drop/Ammo" + ammo), transform.position, transform.rotation);
-			a.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
-			a.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
+			Transform ammoBox = (Transform)Instantiate(Resources.Load<Transform>("Drop/Ammo" + ammo), transform.position, transform.rotation);
+			ammoBox.rigidbody2D.AddForce(new Vector2(Random.Range(-100f, 100f), Random.Range(-100f, 100f)));
+			ammoBox.eulerAngles = new Vector3(0, 0, Random.Range(-360, 360));
 		}
 	}
 
@@ -558,19 +552,19 @@ public class AIStatus : MonoBehaviour
 		Voice(1, "Attack");
 		for (int i = 0; i < BulletCount; i++)
 		{
-			Transform a = (Transform)Instantiate(Bullet, BulPos.position, transform.rotation);
-			float f = Random.Range(-FireError, FireError);
-			a.eulerAngles = new Vector3(0, 0, transform.up.z + f);
-			a.GetComponent<Bullet>().FlyVector = transform.right;
+			Transform shot = (Transform)Instantiate(Bullet, BulPos.position, transform.rotation);
+			float err = Random.Range(-FireError, FireError);
+			shot.eulerAngles = new Vector3(0, 0, transform.up.z + err);
+			shot.GetComponent<Bullet>().FlyVector = transform.right;
 			if (Target.position.y > transform.position.y)
 			{
-				a.GetComponent<Bullet>().Effect.rotation = Quaternion.Euler(0, 0, Vector2.Angle(Vector2.right, (Target.position - transform.position).normalized) - 90 + f);
+				shot.GetComponent<Bullet>().Effect.rotation = Quaternion.Euler(0, 0, Vector2.Angle(Vector2.right, (Target.position - transform.position).normalized) - 90 + err);
 			}
 			else
 			{
-				a.GetComponent<Bullet>().Effect.rotation = Quaternion.Euler(0, 0, Vector2.Angle(-Vector2.right, (Target.position - transform.position).normalized) - 90 - 180 + f);
+				shot.GetComponent<Bullet>().Effect.rotation = Quaternion.Euler(0, 0, Vector2.Angle(-Vector2.right, (Target.position - transform.position).normalized) - 90 - 180 + err);
 			}
-			a.GetComponent<Bullet>().BulletCreate(MinDamage, MaxDamage, transform.tag, RegenerationFreeze, CritChance, CritDamage, BreakChance);
+			shot.GetComponent<Bullet>().BulletCreate(MinDamage, MaxDamage, transform.tag, RegenerationFreeze, CritChance, CritDamage, BreakChance);
 		}
 		if (Player.Stats.Settng.SoundOff == 0)
 		{
@@ -617,35 +611,30 @@ public class AIStatus : MonoBehaviour
 					break;
 			}
 		}
-		string b0 = string.Empty;
-		string b1 = string.Empty;
-		int b = Random.Range(0, 11);
-		int b2 = Random.Range(0, 11);
+		int nameIndex = Random.Range(0, 11);
+		int lastNameIndex = Random.Range(0, 11);
 		if (GameObject.Find("Player") != null)
 		{
 			Player = GameObject.Find("Player").GetComponent<PlayerShip>();
-			b0 = Player.Stats.LoadText.PilotName[b];
-			b1 = Player.Stats.LoadText.PilotFam[b2];
-			PilotName = b0 + " " + b1 + "-" + Random.Range(100, 10000) + ": \n";
+			PilotName = Player.Stats.LoadText.PilotName[nameIndex] + " " + Player.Stats.LoadText.PilotFam[lastNameIndex] + "-" + Random.Range(100, 10000) + ": \n";
 		}
 	}
 
-	public void Voice(int Chance, string Type)
+	public void Voice(int Chance, string Moment)
 	{
 		Debug.Log(VoiceType);
-		int c = Random.Range(0, 5);
+		int line = Random.Range(0, 5);
 		if (Player != null && Ship == true)
 		{
-			int a = Random.Range(0, 100);
-			if (a <= Chance)
+			if (Random.Range(0, 100) <= Chance)
 			{
 				switch (VoiceType)
 				{
 					case "Ally":
-						switch (Type)
+						switch (Moment)
 						{
 							case "Start":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.AllyVoice[0], 3, PilotIcon, transform.tag);
@@ -665,7 +654,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Damage":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.AllyVoice[5], 3, PilotIcon, transform.tag);
@@ -685,7 +674,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Destroy":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.AllyVoice[10], 3, PilotIcon, transform.tag);
@@ -705,7 +694,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Attack":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.AllyVoice[15], 3, PilotIcon, transform.tag);
@@ -727,10 +716,10 @@ public class AIStatus : MonoBehaviour
 						}
 						break;
 					case "Pirat":
-						switch (Type)
+						switch (Moment)
 						{
 							case "Start":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EnemyVoice[0], 3, PilotIcon, transform.tag);
@@ -750,7 +739,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Damage":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EnemyVoice[5], 3, PilotIcon, transform.tag);
@@ -770,7 +759,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Destroy":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EnemyVoice[10], 3, PilotIcon, transform.tag);
@@ -790,7 +779,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Attack":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EnemyVoice[15], 3, PilotIcon, transform.tag);
@@ -812,10 +801,10 @@ public class AIStatus : MonoBehaviour
 						}
 						break;
 					case "Boss":
-						switch (Type)
+						switch (Moment)
 						{
 							case "Start":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.BossVoice[0], 3, PilotIcon, transform.tag);
@@ -835,7 +824,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Damage":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.BossVoice[5], 3, PilotIcon, transform.tag);
@@ -855,7 +844,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Destroy":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.BossVoice[10], 3, PilotIcon, transform.tag);
@@ -875,7 +864,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Attack":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.BossVoice[15], 3, PilotIcon, transform.tag);
@@ -897,10 +886,10 @@ public class AIStatus : MonoBehaviour
 						}
 						break;
 					case "Elite":
-						switch (Type)
+						switch (Moment)
 						{
 							case "Start":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EliteEnemyVoice[0], 3, PilotIcon, transform.tag);
@@ -920,7 +909,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Damage":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EliteEnemyVoice[5], 3, PilotIcon, transform.tag);
@@ -940,7 +929,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Destroy":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EliteEnemyVoice[10], 3, PilotIcon, transform.tag);
@@ -960,7 +949,7 @@ public class AIStatus : MonoBehaviour
 								}
 								break;
 							case "Attack":
-								switch (c)
+								switch (line)
 								{
 									case 0:
 										Player.GetComponent<InterfaceSystem>().ShowGameMessage(PilotName + Player.Stats.LoadText.EliteEnemyVoice[15], 3, PilotIcon, transform.tag);
