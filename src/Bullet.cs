@@ -49,8 +49,8 @@ public class Bullet : MonoBehaviour {
 			CritHit = false;
 			// Integer roll 0 to 99 compared with <=, so HitChance 0 still hits 1 time in 100 and
 			// 99 or more always hits.
-			int E = Random.Range(0, 100);
-			if (E <= HitChance) {
+			int AHit = Random.Range(0, 100);
+			if (AHit <= HitChance) {
 				if(Col.tag == "Enemy") {
 					float CDam;
 					if(GameObject.Find("GameSystem") != null) {

@@ -53,9 +53,9 @@ public class DamageArea : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D Col) {
 		if (Type != Col.tag) {
 			CritHit = false;
-			int E = Random.Range(0, 100);
+			int AHit = Random.Range(0, 100);
 			// Same 0 to 99 integer roll as Bullet, so a zero HitChance still hits sometimes.
-			if (E <= HitChance) {
+			if (AHit <= HitChance) {
 				if(Col.tag == "Enemy") {
 					float CDam;
 					if(GameObject.Find("GameSystem") != null) {
@@ -69,8 +69,6 @@ public class DamageArea : MonoBehaviour {
 						CritHit = true;
 					}
 					Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
-					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 				}
 				if(Col.tag == "Ally" && Type != "Player") {
 					float CDam;
@@ -85,8 +83,6 @@ public class DamageArea : MonoBehaviour {
 						CritHit = true;
 					}
 					Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
-					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 				}
 				if(Col.tag == "Player" && Type != "Ally") {
 					float CDam;
@@ -101,8 +97,6 @@ public class DamageArea : MonoBehaviour {
 						CritHit = true;
 					}
 					Col.GetComponent<PlayerShip>().Damage(CDam, RegenPenalty, CritHit);
-					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 				}
 			}
 		}
@@ -112,8 +106,8 @@ public class DamageArea : MonoBehaviour {
 		if(DamageTime <= 0) {
 			if (Type != Col.tag) {
 				CritHit = false;
-				int E = Random.Range(0, 100);
-				if (E <= HitChance) {
+				int AHit = Random.Range(0, 100);
+				if (AHit <= HitChance) {
 					// Allies take ticks from any zone but the Player's, as on entry.
 					if(Col.tag == "Enemy" || (Col.tag == "Ally" && Type != "Player")) {
 						float CDam;
@@ -128,8 +122,6 @@ public class DamageArea : MonoBehaviour {
 							CritHit = true;
 						}
 						Col.GetComponent<AIStatus>().Damage(CDam, RegenPenalty, Type, CritHit);
-						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 					}
 					if(Col.tag == "Player" && Type != "Ally") {
 						float CDam;
@@ -144,13 +136,9 @@ public class DamageArea : MonoBehaviour {
 							CritHit = true;
 						}
 						Col.GetComponent<PlayerShip>().Damage(CDam, RegenPenalty, CritHit);
-						RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-						Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 					}
 				}
 				if(Col.tag != "Enemy" && Col.tag != "Player") {
-					RaycastHit2D hit = Physics2D.Raycast(transform.position, FlyVector);
-					Quaternion Rot = Quaternion.FromToRotation(hit.point, -FlyVector);
 				}
 			}
 		}

@@ -88,22 +88,22 @@ public class DropItems : MonoBehaviour {
 					ADestroy = true;
 				  	break;
 				case "Exp2":
-					PS.Exp += 10.0f * PS.ExpRate * (PS.Stats.CurrStage+1);;
+					PS.Exp += 10.0f * PS.ExpRate * (PS.Stats.CurrStage+1);
 					GText.CreateText("+" + 10.0f * PS.ExpRate * (PS.Stats.CurrStage+1) + " exp", Color.cyan, 40);
 					ADestroy = true;
 				  	break;
 				case "Exp3":
-					PS.Exp += 25.0f * PS.ExpRate * (PS.Stats.CurrStage+1);;
+					PS.Exp += 25.0f * PS.ExpRate * (PS.Stats.CurrStage+1);
 					GText.CreateText("+" + 25.0f * PS.ExpRate * (PS.Stats.CurrStage+1) + " exp", Color.cyan, 40);
 					ADestroy = true;
 				  	break;
 				case "Exp4":
-					PS.Exp += 50.0f * PS.ExpRate * (PS.Stats.CurrStage+1);;
+					PS.Exp += 50.0f * PS.ExpRate * (PS.Stats.CurrStage+1);
 					GText.CreateText("+" + 50.0f * PS.ExpRate * (PS.Stats.CurrStage+1) + " exp", Color.cyan, 40);
 					ADestroy = true;
 				  	break;
 				case "Exp5":
-					PS.Exp += 100.0f * PS.ExpRate * (PS.Stats.CurrStage+1);;
+					PS.Exp += 100.0f * PS.ExpRate * (PS.Stats.CurrStage+1);
 					GText.CreateText("+" + 100.0f * PS.ExpRate * (PS.Stats.CurrStage+1) + " exp", Color.cyan, 40);
 					ADestroy = true;
 				  	break;

@@ -162,7 +162,7 @@ public class GameQuests : MonoBehaviour {
 	/// </summary>
 	public void SpawnTargetEnemy(string Type){
 		Transform EnemyPrefab = null; 
-		Transform E = null;
+		Transform Enemy = null;
 
 		string EnemyType = string.Empty;
 		switch (Type) {
@@ -177,9 +177,9 @@ public class GameQuests : MonoBehaviour {
 		}
 		// On no spawn, QuestTarget stays as it was and the navigator is left unchanged.
 		if (EnemyPrefab != null) {
-			E = System.SpawnShipToAstro (EnemyPrefab, EnemyType);
-			QuestTarget = E;
-			Player.TargetQuestIndicator.NavigatorTarget = E;
+			Enemy = System.SpawnShipToAstro (EnemyPrefab, EnemyType);
+			QuestTarget = Enemy;
+			Player.TargetQuestIndicator.NavigatorTarget = Enemy;
 			Player.TargetQuestIndicator.ShowNavigator = true;
 				}
 

@@ -96,8 +96,7 @@ public class GameStats : MonoBehaviour
 	/// </summary>
 	public void GetLevelEndStats (int gLevel, int gTime, int gFrags, int gAstro, int gItems, int gMoney, string GameDif,bool Death, int ICB, int BCB)
 	{
-		float LifeRate;
-		LifeRate = 1;
+		float LifeRate = 1;
 
 		// IC and BMC are the mission's carried credits; a death or a Training run zeroes them
 		// before they are paid out.

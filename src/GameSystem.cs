@@ -510,12 +510,12 @@ public class GameSystem : MonoBehaviour
 	}
 	//Event
 
-	public void SpawnCaravan(int Count, string Type, string Rare, Transform Spawner, Transform Point)
+	public void SpawnCaravan(int Count, string Type, string Rare, Transform CaravanSpawner, Transform Point)
 	{
 		for(int a = 0; a<Count; a++)
 		{		
 			Transform CaravanShip = Resources.Load<Transform>("EventEnemy/" + Type + Rare + Random.Range(1, 2));
-			Spawner.GetComponent<global::Spawner>().ControlSpawn(CaravanShip, "Caravan", LevelDif);
+			CaravanSpawner.GetComponent<Spawner>().ControlSpawn(CaravanShip, "Caravan", LevelDif);
 
 		}
 	}
@@ -555,8 +555,7 @@ public class GameSystem : MonoBehaviour
 
 	public string GenerateArtefactName()
 	{
-		string s = string.Empty;
-		return s;
+		return string.Empty;
 	}
 
 	public void GenerateEnemyType()

@@ -62,17 +62,17 @@ public class OpenedItems : MonoBehaviour {
 	/// </summary>
 	public void AddNewItem(string ItemName)
 	{
-		bool Check = true;
+		bool IsNew = true;
 
 		for (int i = 0; i < ItemsOpened.Count; i++) {
 			if (ItemName == ItemsOpened[i])
 				{
-				Check = false;
+				IsNew = false;
 					break;
 				}
 		}
 
-		if (Check == true) {
+		if (IsNew == true) {
 			ItemsOpened.Add (ItemName);
 		}
 
@@ -80,12 +80,8 @@ public class OpenedItems : MonoBehaviour {
 
 	public string GenerateDropItem()
 	{
-		string Item = string.Empty;
-
 		// Throws when ItemsOpened is empty, since Range(0, 0) returns 0.
-		Item = ItemsOpened [Random.Range(0, ItemsOpened.Count)];
-
-		return Item;
+		return ItemsOpened [Random.Range(0, ItemsOpened.Count)];
 	}
 
 	public void ClearItems ()

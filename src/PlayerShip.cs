@@ -889,12 +889,12 @@ public class PlayerShip : MonoBehaviour {
 					SkillColdownTime=SkillColdown;
 				break;
 				case "Explore":				
-					Transform Exp=(Transform) Instantiate(Resources.Load<Transform>("Skills/Explore"),transform.position,transform.rotation);
-					Exp.GetComponent<Rocket>().RocketCreate(FMinDamage*10,FMaxDamage*20,transform.tag,FRegenerationFreeze,0,2,100);
-					Exp.GetComponent<DamageArea>().AreaCreate(FMinDamage*1.2f,FMaxDamage*2,transform.tag,FRegenerationFreeze,0,2,FBreakChance);
-					Exp.eulerAngles=new Vector3(0,0,transform.up.z+Random.Range(-10,10));
-					Exp.GetComponent<Rocket>().FlyVector=transform.up;
-					Exp.GetComponent<Rocket>().Effect.eulerAngles=transform.eulerAngles;
+					Transform ExploreRocket=(Transform) Instantiate(Resources.Load<Transform>("Skills/Explore"),transform.position,transform.rotation);
+					ExploreRocket.GetComponent<Rocket>().RocketCreate(FMinDamage*10,FMaxDamage*20,transform.tag,FRegenerationFreeze,0,2,100);
+					ExploreRocket.GetComponent<DamageArea>().AreaCreate(FMinDamage*1.2f,FMaxDamage*2,transform.tag,FRegenerationFreeze,0,2,FBreakChance);
+					ExploreRocket.eulerAngles=new Vector3(0,0,transform.up.z+Random.Range(-10,10));
+					ExploreRocket.GetComponent<Rocket>().FlyVector=transform.up;
+					ExploreRocket.GetComponent<Rocket>().Effect.eulerAngles=transform.eulerAngles;
 					SkillColdownTime=SkillColdown;
 						if (Stats.Settng.SoundOff==0)
 						{
@@ -1550,19 +1550,19 @@ public class PlayerShip : MonoBehaviour {
 	/// </summary>
 	public void CellResources()
 	{
-		int AddMoney=Cargo;
+		int SoldCargo=Cargo;
 		Cargo=0;
-		Money+=(int)(3*AddMoney*MoneyRate);
-		MoneyAll+=(int)(3*AddMoney*MoneyRate);
+		Money+=(int)(3*SoldCargo*MoneyRate);
+		MoneyAll+=(int)(3*SoldCargo*MoneyRate);
 		Transform Dmg=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
 		
 		
 		GameText DmgText=Dmg.GetComponent<GameText>();
-		DmgText.CreateText("+"+(int)(3*AddMoney*MoneyRate)+"$",Color.green,40);				
+		DmgText.CreateText("+"+(int)(3*SoldCargo*MoneyRate)+"$",Color.green,40);				
 		
-		Quest.AddQuestProgress("Sell",AddMoney);
+		Quest.AddQuestProgress("Sell",SoldCargo);
 		
-		Stats.Achives.AddProgress("SellAstro",AddMoney);
+		Stats.Achives.AddProgress("SellAstro",SoldCargo);
 		
 	}
 	

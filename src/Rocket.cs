@@ -34,7 +34,7 @@ public class Rocket : MonoBehaviour
     public Vector3 FlyVector;
 
     /// <summary>
-    /// Not read by any code shown here.
+    /// Not read by any script in the project.
     /// </summary>
     public float PhysicsForce;
 

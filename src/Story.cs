@@ -127,7 +127,6 @@ public class Story : MonoBehaviour
                         NewList = false;
                         // A matching name only has its text replaced, so entries keep their order
                         // and repeat calls cause no duplicates.
-                        SStory[i] = Name;
                         SStoryInfo[i] = SInfo;
                     }
                 }
