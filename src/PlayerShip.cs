@@ -1525,10 +1525,10 @@ public class PlayerShip : MonoBehaviour {
 	{
 		// Gained experience is scaled by ExpRate and truncated to a whole number.
 		Exp+=(int)(addExp*ExpRate);
-		Transform Dmg=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
+		Transform Popup=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
 		
-		GameText DmgText=Dmg.GetComponent<GameText>();
-		DmgText.CreateText("+"+(int)(addExp*ExpRate)+"",Color.cyan,40);				
+		GameText PopupText=Popup.GetComponent<GameText>();
+		PopupText.CreateText("+"+(int)(addExp*ExpRate),Color.cyan,40);				
 		Stats.Achives.AddProgress("Exp",(int)(addExp*ExpRate));
 	}
 	
@@ -1536,11 +1536,11 @@ public class PlayerShip : MonoBehaviour {
 	{
 		Money+=(int)(addMoney*MoneyRate);
 		MoneyAll+=(int)(addMoney*MoneyRate);
-		Transform Dmg=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
+		Transform Popup=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
 	
 	
-		GameText DmgText=Dmg.GetComponent<GameText>();
-		DmgText.CreateText("+"+(int)(addMoney*MoneyRate)+"$",Color.green,40);
+		GameText PopupText=Popup.GetComponent<GameText>();
+		PopupText.CreateText("+"+(int)(addMoney*MoneyRate)+"$",Color.green,40);
 		
 		Stats.Achives.AddProgress("Money",(int)(addMoney*MoneyRate));
 	}
@@ -1554,11 +1554,11 @@ public class PlayerShip : MonoBehaviour {
 		Cargo=0;
 		Money+=(int)(3*SoldCargo*MoneyRate);
 		MoneyAll+=(int)(3*SoldCargo*MoneyRate);
-		Transform Dmg=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
+		Transform Popup=(Transform) Instantiate(Resources.Load<Transform>("GText"),transform.position+new Vector3(Random.Range(-1,1),Random.Range(-1,1),1),Quaternion.identity);
 		
 		
-		GameText DmgText=Dmg.GetComponent<GameText>();
-		DmgText.CreateText("+"+(int)(3*SoldCargo*MoneyRate)+"$",Color.green,40);				
+		GameText PopupText=Popup.GetComponent<GameText>();
+		PopupText.CreateText("+"+(int)(3*SoldCargo*MoneyRate)+"$",Color.green,40);				
 		
 		Quest.AddQuestProgress("Sell",SoldCargo);
 		
