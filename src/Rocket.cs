@@ -209,7 +209,7 @@ public class Rocket : MonoBehaviour
             // If bullet not obey his target it will trigger explosive
             if (Type != Col.tag)
             {
-                // Float range 0 to 100, so a HitChance of 100 always hits and 0 almost never does.
+                // Whole number 0 to 99, so a HitChance of 100 always hits and 0 almost never does.
                 float RandHit = Random.Range(0, 100);
 
                 // Will bullet hit

@@ -102,7 +102,7 @@ public class Spawner : MonoBehaviour
                     }
                     else
                     {
-                        // Float range minus 360 to 360 covers every angle.
+                        // Whole degrees from minus 360 to 359 cover every angle.
                         Instantiate(SpawnObj[Random.Range(0, SpawnObj.Count)], transform.position + new Vector3(Random.Range(-SpawnRadius, SpawnRadius), Random.Range(-SpawnRadius, SpawnRadius), 0), Quaternion.Euler(new Vector3(0, 0, Random.Range(-360, 360))));
                     }
                     break;

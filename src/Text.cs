@@ -560,7 +560,7 @@ public class Text : MonoBehaviour {
 			// The number is rolled once per LoadLang, not each time the line is shown. It stays
 			// the same until the next language load. Random.Range with int arguments excludes the
 			// upper bound, so it yields 150 to 19999.
-			EliteEnemyVoice.Add ("Ты будешь " + UnityEngine.Random.Range (150, 20000) + " в моем списке");
+			EliteEnemyVoice.Add ("Ты будешь " + Random.Range (150, 20000) + " в моем списке");
 			EliteEnemyVoice.Add ("Убить меня не просто.");
 			EliteEnemyVoice.Add ("Ты лишь тратишь мое время.");
 			EliteEnemyVoice.Add ("Я размажу тебя по всей вселенной!");
@@ -1137,7 +1137,7 @@ public class Text : MonoBehaviour {
 			EliteEnemyVoice.Add ("One in my top!");
 			// The random number is rolled here, separately from the Russian branch, so switching
 			// language changes it.
-			EliteEnemyVoice.Add ("You will " + UnityEngine.Random.Range (150, 20000) + " in my rating");
+			EliteEnemyVoice.Add ("You will " + Random.Range (150, 20000) + " in my rating");
 			EliteEnemyVoice.Add ("Not just kill me.");
 			EliteEnemyVoice.Add ("You're just wasting my time.");
 			EliteEnemyVoice.Add ("You lose!");
